@@ -77,15 +77,11 @@ public class AdjustDataMng : MonoBehaviour
 		return returnVal;
 	}
 
-	/// <summary>
-	/// Reads the "Hp" column, while EnemyHp reads "HP"; dictionary keys are case-sensitive, so only
-	/// one of them matches the header.
-	/// </summary>
 	public EnemyInfo GetEnemyInfo(int _nID)
 	{
 		EnemyInfo returnVal = new EnemyInfo();
 		
-		string tempData1 = EnemyAdjustdata[_nID]["Hp"].ToString();
+		string tempData1 = EnemyAdjustdata[_nID]["HP"].ToString();
 		string tempData2 = EnemyAdjustdata[_nID]["Coin"].ToString();
 		string tempData3 = EnemyAdjustdata[_nID]["Stage"].ToString();
 

@@ -2277,7 +2277,7 @@ public class Menu : MonoBehaviour
 						tabMode_autoGetCoinPlusNum += tabModeLevelNum;
 
 						PlayerPrefs.SetFloat("TabMode_autoGetTimeNum", tabMode_autoGetTimeNum);
-						PlayerPrefs.SetInt("TabMode_autoGetCoinLevelNum", tabMode_autoGetCoinPlusNum);
+						PlayerPrefs.SetInt("TabMode_autoGetCoinPlusNum", tabMode_autoGetCoinPlusNum);
 					}
 					else
 					{
@@ -3106,6 +3106,7 @@ public class Menu : MonoBehaviour
 		spinner_PlayerStageNum = spinner_NowNum;
 		BattleUnitNum();
 		stageClear = false;
+		enemyWait = false;
 	}
 
 	//기본 스피너에서 강화 스피너를 빼고 정리
@@ -3322,7 +3323,7 @@ public class Menu : MonoBehaviour
 
 		if (gameScene == 2)
 		{
-			play.StartCoroutine("GetCoin", play.totalScoreNum);
+			play.StartCoroutine("GetCoin", (int)play.totalScoreNum);
 			upGrade.popUp_BonusName.text = AdjustDataMng.Instance.UIName(19) +" "
 				+ play.totalScoreNum.ToString("N0");
 		}

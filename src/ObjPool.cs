@@ -677,14 +677,13 @@ public class ObjPool : MonoBehaviour
                     else
                     {
                         spinners[i].GetComponent<Spinner>().spinnerType = 0;
-                        // Outside scenes 0 and 1, type 0 is given the level stored under index 1
-                        // and nothing is saved.
-                        spinners[i].GetComponent<Spinner>().spinnerLevel = spinnerDataNum_Level[1];
-                        spinners[i].GetComponent<Spinner>().spinnerAtk = AdjustDataMng.Instance.SpinnerAtk(0) * spinnerDataNum_Level[1];
-                        spinners[i].GetComponent<Spinner>().spinnerAtkCount = AdjustDataMng.Instance.SpinnerAtkCount(0) + spinnerDataNum_Level[1] / 20;
-                        spinners[i].GetComponent<Spinner>().spinnerAtkCountTemp = AdjustDataMng.Instance.SpinnerAtkCount(0) + spinnerDataNum_Level[1] / 20;
-                        spinners[i].GetComponent<Spinner>().spinnerStrengthen = AdjustDataMng.Instance.SpinnerStrengthen(0) - spinnerDataNum_Level[1] + 1;
-                        spinners[i].GetComponent<Spinner>().spinnerPrice = AdjustDataMng.Instance.SpinnerPrice(0) * spinnerDataNum_Level[1];
+                        // Outside scenes 0 and 1, type 0 takes its own level and nothing is saved.
+                        spinners[i].GetComponent<Spinner>().spinnerLevel = spinnerDataNum_Level[0];
+                        spinners[i].GetComponent<Spinner>().spinnerAtk = AdjustDataMng.Instance.SpinnerAtk(0) * spinnerDataNum_Level[0];
+                        spinners[i].GetComponent<Spinner>().spinnerAtkCount = AdjustDataMng.Instance.SpinnerAtkCount(0) + spinnerDataNum_Level[0] / 20;
+                        spinners[i].GetComponent<Spinner>().spinnerAtkCountTemp = AdjustDataMng.Instance.SpinnerAtkCount(0) + spinnerDataNum_Level[0] / 20;
+                        spinners[i].GetComponent<Spinner>().spinnerStrengthen = AdjustDataMng.Instance.SpinnerStrengthen(0) - spinnerDataNum_Level[0] + 1;
+                        spinners[i].GetComponent<Spinner>().spinnerPrice = AdjustDataMng.Instance.SpinnerPrice(0) * spinnerDataNum_Level[0];
                         spinners[i].GetComponent<Spinner>().spinnerSpeed = AdjustDataMng.Instance.SpinnerSpeed(0);
                         spinners[i].GetComponent<Spinner>().spinnerAcceleration = AdjustDataMng.Instance.SpinnerAcceleration(0);
                         spinners[i].GetComponent<Spine.Unity.SkeletonAnimation>().state.SetAnimation(0, "idle_0", true);

@@ -82,6 +82,8 @@ public class Play : MonoBehaviour
         //게임 초기 기본 세팅 시작
         levelNum = PlayerPrefs.GetInt("Level", 1);
         levelMeter.text = "LV." + levelNum.ToString();
+        highScoreNum = PlayerPrefs.GetFloat("HighScore", 0);
+        highScoreMeter.text = highScoreNum.ToString("N0");
 
         timeLimited = 10;
         timeMeter.text = timeLimited.ToString("N1");
@@ -417,7 +419,7 @@ public class Play : MonoBehaviour
                     menu.spinCoinText.text = scoreNum.ToString("N0");                                        
                     menu.relicsBonusText.text = (scoreNum * (objPool.plusScoreNum * 0.01f)).ToString("N0");
                     menu.levelBonusText.text = (levelNum * 10).ToString();
-                    menu.totalCoinsText.text = (scoreNum + (levelNum*10) + (scoreNum * (objPool.plusScoreNum * 0.01f))).ToString("N0");
+                    menu.totalCoinsText.text = ((long)(scoreNum + (levelNum*10) + (scoreNum * (objPool.plusScoreNum * 0.01f)))).ToString("N0");
                     totalScoreNum = (scoreNum + (levelNum * 10) + (scoreNum * (objPool.plusScoreNum * 0.01f)));
                     scoreNum = 0;
 
@@ -580,9 +582,9 @@ public class Play : MonoBehaviour
                         objPool.Achievements_CoinjobPlay_Easy++;
                         objPool.Achievements_CoinjobPlay_Normal++;
                         objPool.Achievements_CoinjobPlay_Hard++;
-                        PlayerPrefs.SetInt("Achievements_CoinjobPlay_Easy", objPool.Achievements_CoinjobPlay_Easy+1);
-                        PlayerPrefs.SetInt("Achievements_CoinjobPlay_Normal", objPool.Achievements_CoinjobPlay_Normal+1);
-                        PlayerPrefs.SetInt("Achievements_CoinjobPlay_Hard", objPool.Achievements_CoinjobPlay_Hard+1);
+                        PlayerPrefs.SetInt("Achievements_CoinjobPlay_Easy", objPool.Achievements_CoinjobPlay_Easy);
+                        PlayerPrefs.SetInt("Achievements_CoinjobPlay_Normal", objPool.Achievements_CoinjobPlay_Normal);
+                        PlayerPrefs.SetInt("Achievements_CoinjobPlay_Hard", objPool.Achievements_CoinjobPlay_Hard);
                         PlayerPrefs.Save();
                     }
                     touchDownPos = new Vector2(t.position.x, t.position.y);

@@ -121,12 +121,12 @@ public class Spinner : MonoBehaviour {
 			
 			if (battleMove == tem && ready == tem && Time.timeScale == 1f) {
 				// Once launched, each frame adds a fraction of the stored direction. Speed-up
-				// shrinks the step: moveSpeedUp 100 gives a divisor of 10 instead of 5.
-				transform.position += targetPosTemp / (5 + 5 * (objPool.moveSpeedUp * 0.01f));
+				// shortens the divisor: moveSpeedUp 20 gives a divisor of 4 instead of 5.
+				transform.position += targetPosTemp / (5 - 5 * (objPool.moveSpeedUp * 0.01f));
 			} else if (battleMove == tem && !ready && Time.timeScale == 1f) {
 				// While not ready after a hit, the top drifts along targetPos at a fifth of the
 				// launch rate and spins fast.
-				transform.position += targetPos / (25 + 5 * (objPool.moveSpeedUp * 0.01f));
+				transform.position += targetPos / (25 - 5 * (objPool.moveSpeedUp * 0.01f));
 				rotation = rotation + 50 * (Time.deltaTime * 50);
 				transform.rotation = Quaternion.Euler (transform.rotation.x, transform.rotation.y, rotation);
 			}

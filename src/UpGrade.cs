@@ -1758,7 +1758,7 @@ public class UpGrade : MonoBehaviour
 
             Shop_RelicsUp_Update();         // shop 업데이트
             PlayerPrefs.SetInt("RelicsUp_Level" + 7, RelicsUp_Level_Num[7]);
-            PlayerPrefs.SetFloat("MoveSpeedUp", objPool.moveSpeedUp);
+            PlayerPrefs.SetInt("MoveSpeedUp", objPool.moveSpeedUp);
             PlayerPrefs.SetFloat("AtkUp", objPool.atkUpNum);
             PlayerPrefs.Save();
         }
