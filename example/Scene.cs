@@ -469,6 +469,9 @@ public static class Scene
             b.onClick.Invoke();
             return true;
         }
+        // A purchase is granted only by the billing plug-in's message, never by a command.
+        if (new[] { "PluginManager.PaymentComplite", "UpGrade.BuyCash", "Ads.AdsOut" }.Any(m => command.Split(' ')[0] == m))
+            throw new ArgumentException("no button for " + command);
         Invoke(command);
         return true;
     }
@@ -501,9 +504,11 @@ public static class Scene
     }
 
     // Objects whose appearing and going away is shown: the scene's screens, popups and images
-    // (not texts, buttons or managers), and the spinners and enemies.
+    // (not texts, buttons or managers), the spinners and enemies, and the music and sound
+    // managers (the options switch them off).
     public static bool Tracked(GameObject go) =>
         go.GetComponent<Spinner>() != null || go.GetComponent<Battle>() != null || go == Menu.spinner_CoinJob ||
+        go == Menu.bgmMgr || go == Menu.seMgr ||
         nodes.Contains(go) && go.GetComponent<Text>() == null && go.GetComponent<Button>() == null && Under(go, canvas)
             && !new[] { "Canvas", "Top", "Intro", "HUD", "Up", "Middle", "Down", "resultUI" }.Contains(go.name);
 

@@ -3325,7 +3325,7 @@ public class Menu : MonoBehaviour
 		{
 			play.StartCoroutine("GetCoin", (int)play.totalScoreNum);
 			upGrade.popUp_BonusName.text = AdjustDataMng.Instance.UIName(19) +" "
-				+ play.totalScoreNum.ToString("N0");
+				+ ((int)play.totalScoreNum).ToString("N0");
 		}
 		else if(gameScene == 3)
 		{

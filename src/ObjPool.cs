@@ -778,6 +778,7 @@ public class ObjPool : MonoBehaviour
                 Vector3 temp = enemySpinners[i].transform.position;
                 temp.Set(Random.Range(-2.5f, 2.5f), Random.Range(101, 104), 0);
                 enemySpinners[i].SetActive(true);
+                enemySpinners[i].GetComponent<CircleCollider2D>().enabled = true;
                 // enemyHpDown is a percentage: HP 200 with 25 gives 200 - 50 = 150. The HP gauge
                 // below repeats the same formula so both stay in step.
                 float tempEmHp = AdjustDataMng.Instance.EnemyHp(enemyType[i]) * (enemyHpDown * 0.01f);
