@@ -50,6 +50,24 @@ public class BattleTests : GameTest
     }
 
     [Fact]
+    public void BoughtSpinnerSpeedSurvivesARestartAndSpeedsTheLaunchUp()
+    {
+        StartPlaying();
+        for (int i = 0; i < 25; i++) Run("UpGrade.RelicsUp_SpinnerSpeedUp");
+        EnterStage1(new[] { 0 });
+        Assert.Equal(50, ObjPool.moveSpeedUp);
+        Run("Menu.AutoBattleBtn 2");
+        var spinner = FieldSpinners().Single();
+        Vector2 at = Scene.ScreenPoint(spinner);
+        Input.SimulateTouch(TouchPhase.Began, at);
+        Engine.Frame();
+        Vector2 from = spinner.transform.position, step = spinner.GetComponent<Spinner>().targetPos;
+        Engine.Frame();
+        // A homing step is targetPos / (25 - 5 x 50 %), longer than the unbought 1/25.
+        Assert.Equal(step.magnitude / 22.5f, ((Vector2)spinner.transform.position - from).magnitude, 3);
+    }
+
+    [Fact]
     public void ClearingStage10OpensTheSecondStageEntry()
     {
         EnterStage1(new[] { 35, 35, 35, 35, 35 }, ("AutoBattleDown", 90f));

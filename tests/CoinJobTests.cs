@@ -23,6 +23,10 @@ public class CoinJobTests : GameTest
         Assert.Equal(100 + total, Menu.coin_NowNum);
         Assert.Equal((100 + total).ToString(), Scene.TextOf("coin_Text_NowNum"));
         Assert.Equal(1, PlayerPrefs.GetInt("Achievements_CoinjobPlay_Easy"));
+
+        // The double-coin video pays the round's total again.
+        Run("Menu.AdsDoubleCoinOn", "wait 2");
+        Assert.Equal(100 + 2 * total, Menu.coin_NowNum);
     }
 
     [Fact]

@@ -21,9 +21,10 @@ public class ModeTests : GameTest
     [Fact]
     public void PlusModePaysTheHighestTypeInDiamondsAndLocksItsButtonAcrossARestart()
     {
-        StartPlaying(SavedSpinner(0, 5));
+        StartPlaying(SavedSpinner(0, 5).Append(("spinnerLevel0", (object)3)).ToArray());
         Run("Menu.Menu_Middle_Mode_GameMode", "Menu.Menu_Middle_PlusMode", "Menu.ModeChoice", "wait 11");
-        Assert.Equal(10, FieldSpinners().Count(go => go.GetComponent<Spinner>().spinnerType == 0));
+        // The ten type-0 spinners take type 0's upgrade level.
+        Assert.Equal(Enumerable.Repeat(3, 10), FieldSpinners().Select(go => go.GetComponent<Spinner>()).Where(s => s.spinnerType == 0).Select(s => s.spinnerLevel));
         Merge(0); Merge(0); Merge(1);   // three merges, highest type 2 (the saved type 5 is put away)
         var result = Run("wait 16");
         Assert.Contains("+PopUp_Mode", result);
