@@ -71,25 +71,6 @@ namespace UnityEngine
             return copy;
         }
 
-        public static void Destroy(Object obj)
-        {
-            if (obj is null) return;
-            if (obj is GameObject go)
-            {
-                Engine.DestroyTree(go);
-                Transform t = go.transform;
-                if (t.parentT is not null) t.parentT.children.Remove(t);
-                t.parentT = null;
-            }
-            else if (obj is Component c)
-            {
-                c.destroyed = true;
-                c.gameObject.components.Remove(c);
-            }
-            else obj.destroyed = true;
-            Engine.StopInactive();
-        }
-
         // First component of that type on an object active in hierarchy.
         public static Object FindObjectOfType(Type type)
         {
@@ -160,13 +141,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponents<T>()
-        {
-            List<T> list = new List<T>();
-            foreach (Component c in components) if (c is T found) list.Add(found);
-            return list.ToArray();
-        }
-
         // This object first (even if inactive), then active children depth first, as Unity does.
         public T GetComponentInChildren<T>()
         {
@@ -215,7 +189,6 @@ namespace UnityEngine
             n.gameObject = this;
             n.localPosition = t.localPosition;
             n.localRotation = t.localRotation;
-            n.localScale = t.localScale;
             n.parentT = t.parentT;
             if (n.parentT is not null) n.parentT.children[n.parentT.children.IndexOf(t)] = n;
             n.children = t.children;
@@ -253,13 +226,6 @@ namespace UnityEngine
             return list.ToArray();
         }
 
-        public static GameObject FindWithTag(string tag)
-        {
-            foreach (GameObject go in Engine.objects)
-                if (go.tag == tag && go.activeInHierarchy) return go;
-            return null;
-        }
-
         // Calls the method of that name on every component that has one.
         public void SendMessage(string methodName) { SendMessage(methodName, null); }
 
@@ -288,7 +254,6 @@ namespace UnityEngine
         public bool CompareTag(string value) { return gameObject.tag == value; }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
         public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
         public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
@@ -305,11 +270,8 @@ namespace UnityEngine
 
         public Vector3 localPosition { get; set; }
         public Quaternion localRotation { get; set; } = Quaternion.identity;
-        public Vector3 localScale { get; set; } = Vector3.one;
 
         public Transform parent { get { return parentT; } set { SetParent(value, true); } }
-        public int childCount { get { return children.Count; } }
-        public Transform GetChild(int index) { return children[index]; }
 
         public Vector3 position
         {
@@ -323,8 +285,6 @@ namespace UnityEngine
             set { localRotation = parentT is null ? value : Quaternion.Inverse(parentT.rotation) * value; }
         }
 
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
         public void SetParent(Transform p) { SetParent(p, true); }
 
@@ -376,7 +336,6 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
     }
 }
 
@@ -434,31 +393,8 @@ namespace UnityEngine
             if (routine is not null) routine.done = true;
         }
 
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine c in Engine.coroutines)
-                if (ReferenceEquals(c.owner, this)) c.done = true;
-        }
-
         // Calls the method after time seconds of scaled time.
         public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Invocation(this, methodName, Time.timeD + time)); }
-
-        public void CancelInvoke() { CancelInvoke(null); }
-
-        public void CancelInvoke(string methodName)
-        {
-            foreach (Engine.Invocation v in Engine.invokes)
-                if (ReferenceEquals(v.owner, this) && (methodName == null || v.methodName == methodName)) v.done = true;
-        }
-
-        public bool IsInvoking() { return IsInvoking(null); }
-
-        public bool IsInvoking(string methodName)
-        {
-            foreach (Engine.Invocation v in Engine.invokes)
-                if (!v.done && ReferenceEquals(v.owner, this) && (methodName == null || v.methodName == methodName)) return true;
-            return false;
-        }
     }
 
     public class YieldInstruction { }

@@ -16,7 +16,6 @@ namespace UnityEngine
         static int nextId;
         internal int id;
 
-        public bool isTrigger { get; set; }
         public Vector2 offset { get; set; }
 
         internal Vector2 center { get { Vector3 p = transform.position; return new Vector2(p.x + offset.x, p.y + offset.y); } }
