@@ -94,6 +94,7 @@ public static class Scene
         ui_Down_SpinnerUpgrade Menu.Menu_Down_SpinnerUpgrade | ui_Down_BattleUpgrade Menu.Menu_Down_BattleUpgrade
         ui_Down_Item Menu.Menu_Down_ItemBuy | ui_Down_SpinnerBuy Menu.Menu_Down_SpinnerBuy | ui_Up_Shop Menu.Menu_Up_CashShop
         ui_Up_Book Menu.Menu_Up_Book | ui_Up_Achievement Menu.Menu_Up_Achievement | ui_Up_Google Menu.Menu_Up_Google
+        text_Google_Achievement GoogleMgr.ShowAchievements | text_Google_Ranking GoogleMgr.ShowLeaderboard
         ui_Up_Option Menu.Menu_Up_Option | CashShop_Button Menu.Menu_Up_CashShop | CashShop_Button2 Menu.Menu_Up_CashShop
         Factory_Button Menu.Menu_Down_ItemBuy | ui_Middle_CoinJob Menu.Menu_Middle_CoinJob | ui_Middle_Battle Menu.Menu_Middle_Battle
         ui_Middle_GameMode Menu.Menu_Middle_Mode_GameMode | ui_Middle_TabMode Menu.Menu_Middle_Mode_Tab

@@ -62,6 +62,17 @@ public class GoogleMgr : MonoBehaviour
 		Unlock(minutes >= 960, GPGSIds.achievement_960_minutes);
 	}
 
+	// The Google panel's Achievements and Leaderboard buttons.
+	public void ShowAchievements()
+	{
+		Social.ShowAchievementsUI();
+	}
+
+	public void ShowLeaderboard()
+	{
+		Social.ShowLeaderboardUI();
+	}
+
 	public void SendBoard3(int levelValue)
 	{
 		Social.ReportScore(levelValue, GPGSIds.leaderboard_spinner_level_total, (bool success) => { });

@@ -45,5 +45,18 @@ namespace UnityEngine
 			Console.WriteLine("Google Play: leaderboard " + board + " " + score);
 			callback(true);
 		}
+
+		// Google Play's own screens: each achievement with its progress, each leaderboard with its best score.
+		public static void ShowAchievementsUI()
+		{
+			Console.WriteLine("Google Play: achievements (" + achievements.Count + ")");
+			foreach (var a in achievements) Console.WriteLine("Google Play:   " + a.Key + " " + a.Value + "%");
+		}
+
+		public static void ShowLeaderboardUI()
+		{
+			Console.WriteLine("Google Play: leaderboards (" + scores.Count + ")");
+			foreach (var s in scores) Console.WriteLine("Google Play:   " + s.Key + " best " + s.Value);
+		}
 	}
 }

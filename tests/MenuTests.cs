@@ -1,6 +1,10 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
 using Xunit;
 
-// The menus: options (language, sound) and the Android back key as Menu.Update routes it.
+// The menus: options (language, sound), the Google panel and the Android back key as Menu.Update routes it.
 public class MenuTests : GameTest
 {
     [Fact]
@@ -27,6 +31,22 @@ public class MenuTests : GameTest
         Assert.DoesNotContain("+SoundMgr", Run("Play.IntroOut", "wait 2"));
         Assert.False(Menu.seMgr.activeSelf);
         Assert.False(Menu.seMgr_Spinner.activeSelf);
+    }
+
+    [Fact]
+    public void TheGooglePanelsLeaderboardButtonShowsTheBestScoreAfterAMerge()
+    {
+        StartPlaying(SavedSpinner(0, 0).Concat(SavedSpinner(1, 0)).Append(("SpinnerNowNum", (object)2)).ToArray());
+        Drag(FieldSpinners()[0], FieldSpinners()[1]);
+        var printed = new StringWriter();
+        var console = Console.Out;
+        Console.SetOut(printed);
+        try { Run("Menu.Menu_Up_Google", "GoogleMgr.ShowLeaderboard"); }
+        finally { Console.SetOut(console); }
+        var board = GPGSIds.leaderboard_spinner_combined_count;
+        Assert.Contains("Google Play:   " + board + " best " + Social.Scores[board], printed.ToString());
+        // It is the panel's button: with the panel closed it cannot be pressed.
+        Assert.Contains("(GoogleMgr.ShowLeaderboard: the button is off or hidden)", Run("Menu.Menu_Up_Google", "GoogleMgr.ShowLeaderboard"));
     }
 
     [Fact]
