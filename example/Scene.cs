@@ -50,8 +50,8 @@ public static class Scene
         text_BattleUp_* ui_BattleUpgrade_List  battleUp_* ui_BattleUpgrade_List  UpGrade.BattleUp_* ui_BattleUpgrade_List
         text_SpinnerUp_Guide ui_SpinnerUpgrade_List  spinnerUpgradeContent ui_SpinnerUpgrade_List
         ui_Back_SpinnerUpdate ui_SpinnerUpgrade_List  upGradeBox spinnerUpgradeContent  spinnerUp_* upGradeBox[{i}]
-        text_Treasure_* ui_Spinner_List  relicContent ui_Spinner_List  relics relicContent  RelicsUp_* relics[{i}]
-        RelicsUp_NoneImage relicContent  RandomBox ui_Spinner_List  relicEffect RandomBox
+        text_Treasure_* ui_Spinner_List  relicContent ui_Spinner_List  relics relicContent  RelicsUp_* relicContent
+        RandomBox ui_Spinner_List  relicEffect RandomBox
         text_CashShop_* ui_Cash_List  shop_OneBuy ui_Cash_List  UpGrade.CashShop_* ui_Cash_List
         text_Book_* ui_Book_List  ui_Book_* ui_Book_List  ui_Book_List Canvas  bookSpinner ui_Book_SpinnerList  bookEnemy ui_Book_EnemyList
         text_Achievement_* ui_Achievements_List  Achievements_* ui_Achievements_List

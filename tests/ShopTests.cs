@@ -100,6 +100,7 @@ public class ShopTests : GameTest
         int relic = Enumerable.Range(0, 10).Single(i => UpGrade.RelicsUp_Level_Num[i] == 1);
         Assert.Equal(1, PlayerPrefs.GetInt("RelicsUp_Level" + relic));
         Assert.StartsWith("LV. 1 ", Scene.TextOf("popUp_RelicName"));
+        Assert.Equal("LV. 1", Scene.TextOf("RelicsUp_Lv_Text[" + relic + "]"));   // in the list at once
         Assert.Contains("-PopUp_Relic", Run("UpGrade.PopUpOut"));
 
         Run("UpGrade.RelicsUp_RandomBox");
