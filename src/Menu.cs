@@ -1448,6 +1448,7 @@ public class Menu : MonoBehaviour
 		if (spinner_NowChargeNum <= 0)
 		{
 			spinner_GetBtn.enabled = false;
+			return;
 		}
 
 		// Single & evaluates both sides. A full bar is restarted only while there is room for

@@ -36,6 +36,15 @@ public class MainScreenTests : GameTest
         Assert.Contains("(Menu.GetSpinnerBtn: the button is off or hidden)", screen);
         Assert.Equal(5, FieldSpinners().Count);
 
+        // A merge frees a slot, but with no charge left + makes nothing; the charge back 7 s later does.
+        Run("wait 2");
+        Drag(FieldSpinners()[0], FieldSpinners()[1]);
+        Run("Menu.GetSpinnerBtn");
+        Assert.Equal("4 / 5", Scene.TextOf("spinner_Text_NowNum"));
+        Assert.False(Menu.spinner_GetBtn.enabled);
+        Run("wait 7", "Menu.GetSpinnerBtn");
+        Assert.Equal(5, FieldSpinners().Count);
+
         // The bar gives a charge back after spinner_ChargeTime; with every slot full, no spinner.
         screen = Run("wait 7", "Menu.GetSpinnerBtn");
         Assert.Contains("ui_NoticePopUp/Text: " + AdjustDataMng.Instance.UIName(170), screen);
