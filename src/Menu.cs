@@ -2267,9 +2267,9 @@ public class Menu : MonoBehaviour
 			// still counts as a win.
 			if(tabModeTabNum >= tabModeChallengeNum)
 			{
-				// Every third level gives a treasure instead of diamonds. Level 3 itself takes the
-				// else branch, which sets a 5 s auto-coin period and starts the auto-coin loop.
-				// Levels 6, 9 and so on add the level number to the auto-coin bonus percent.
+				// Every third level gives a treasure instead of diamonds, and adds the level number to
+				// the auto-coin bonus percent. Level 3 itself takes the else branch, which also sets a
+				// 5 s auto-coin period and starts the auto-coin loop.
 				if (tabModeLevelNum % 3 == 0)
 				{
 					if(tabModeLevelNum >3)
@@ -2282,6 +2282,7 @@ public class Menu : MonoBehaviour
 					}
 					else
 					{
+						tabMode_autoGetCoinPlusNum += tabModeLevelNum;
 						tabMode_autoGetTimeNum = 5;
 						StartCoroutine("TabAutoCoinGet");
 						PlayerPrefs.SetFloat("TabMode_autoGetTimeNum", tabMode_autoGetTimeNum);

@@ -66,15 +66,15 @@ public class ModeTests : GameTest
     [Fact]
     public void AutoCoinPercentOfATreasureWinSurvivesARestart()
     {
-        StartPlaying(TopSpinners().Append(("TabModeLevel", (object)6)).ToArray());
+        StartPlaying(TopSpinners().Append(("TabModeLevel", (object)3)).ToArray());
         OpenTapMode();
-        Run(Taps(52));   // 37440 of 37129: level 6 wins a treasure and +6 % auto coins
-        Assert.Equal("[LV.6 " + AdjustDataMng.Instance.UIName(205) + "] " + AdjustDataMng.Instance.UIName(201) + ": "
+        Run(Taps(24));   // 17280 of 16900: level 3 wins the first treasure and +3 % auto coins
+        Assert.Equal("[LV.3 " + AdjustDataMng.Instance.UIName(205) + "] " + AdjustDataMng.Instance.UIName(201) + ": "
             + AdjustDataMng.Instance.UIName(210), Scene.TextOf("text_Result_PlusMode_CombineResult"));
 
         StartPlaying();
         long coins = Menu.coin_NowNum;
         Run("wait 3.5");   // the first auto payment, 5 s after the start
-        Assert.Equal(720 + 43, Menu.coin_NowNum - coins);
+        Assert.Equal(720 + 21, Menu.coin_NowNum - coins);
     }
 }
