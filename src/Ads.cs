@@ -99,6 +99,7 @@ public class Ads : MonoBehaviour
 		}
 		// An interstitial can be shown once, so a new one is created and loaded after every
 		// attempt.
+		interstitial.Destroy();
 		interstitial = new InterstitialAd("ca-app-pub-0000000000000000/0000000000");
 		AdRequest request = new AdRequest.Builder().Build();
 		interstitial.LoadAd(request);

@@ -85,7 +85,7 @@ public class Battle : MonoBehaviour
 			}
 			if(creatPos.y <= 100.5)
 			{
-				creatPos.y = 99.4f;
+				creatPos.y = 100.6f;
 			}
 
 			// Sets z to y so enemies lower on screen sit nearer the camera.

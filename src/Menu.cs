@@ -1415,7 +1415,7 @@ public class Menu : MonoBehaviour
 		{
 			spinner_GetBtn.enabled = false;
 		}
-		if (spinner_GetBtn.enabled == false)
+		else if (spinner_GetBtn.enabled == false)
 		{
 			spinner_GetBtn.enabled = true;
 		}

@@ -147,10 +147,10 @@ public class Play : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         for(float i = 1; i >= 0; i -= 0.02f)
         {
-            spinnerAni.color = new Color(spinnerAni.color.r, spinnerAni.color.g, introPage.color.b, i);
+            spinnerAni.color = new Color(spinnerAni.color.r, spinnerAni.color.g, spinnerAni.color.b, i);
             introPage.color = new Color(introPage.color.r, introPage.color.g, introPage.color.b, i);
             warningMsg.color = new Color(warningMsg.color.r, warningMsg.color.g, warningMsg.color.b, i);
-            titleImg.color = new Color(warningMsg.color.r, warningMsg.color.g, warningMsg.color.b, i);
+            titleImg.color = new Color(titleImg.color.r, titleImg.color.g, titleImg.color.b, i);
             yield return 0;
         }
         spinnerAni.gameObject.SetActive(false);

@@ -31,7 +31,7 @@ public class PluginManager : MonoBehaviour
         string currVersion = cls_Plugin.CallStatic<string>("getAppVersion");
         string newestVersion = cls_Plugin.CallStatic<string>("getMarketVersionFast");
 
-        if (newestVersion.CompareTo(currVersion) > 0)
+        if (new System.Version(newestVersion).CompareTo(new System.Version(currVersion)) > 0)
         {
             Time.timeScale = 0;
             popUp.SetActive(true);

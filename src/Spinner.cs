@@ -260,17 +260,16 @@ public class Spinner : MonoBehaviour {
 					menu.BattleUnitNum ();
 					SearchEnemy ();
 				} else {
-					// If the enemy survives, negating the positive components makes the top bounce
-					// away.
+					// If the enemy survives, negating both components makes the top bounce away.
 					if (targetPos.x > 0) {
 						targetPos.x = -targetPos.x;
 					} else {
-						targetPos.x = targetPos.x;
+						targetPos.x = -targetPos.x;
 					}
 					if (targetPos.y > 0) {
 						targetPos.y = -targetPos.y;
 					} else {
-						targetPos.y = targetPos.y;
+						targetPos.y = -targetPos.y;
 					}
 				}
 

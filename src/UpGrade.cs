@@ -604,7 +604,7 @@ public class UpGrade : MonoBehaviour
                     PlayerPrefs.SetInt("FastGlowBuy", 1);
                     objPool.FastGlowUI();
                     assistant_Level_Num[7]++;
-                    menu.fastGlowNum = 10;
+                    menu.fastGlowNum += 10;
                 }
                 else
                 {
@@ -1519,7 +1519,8 @@ public class UpGrade : MonoBehaviour
 
         menu.relicEffect.AnimationState.AddAnimation(0, "idle", true, 0);
 
-        menu.diamond_NowNum -= 200;
+        if (RelicsUp_Level_Num[relicvalue] < 26)
+            menu.diamond_NowNum -= 200;
         GoodSave_Diamond();
         if (relicvalue == 0)
         {

@@ -60,5 +60,7 @@ namespace GoogleMobileAds.Api
 			loaded = false;
 			Console.WriteLine("Ads: interstitial shown");
 		}
+
+		public void Destroy() { loaded = false; }
 	}
 }

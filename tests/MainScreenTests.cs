@@ -45,8 +45,13 @@ public class MainScreenTests : GameTest
         Run("wait 7", "Menu.GetSpinnerBtn");
         Assert.Equal(5, FieldSpinners().Count);
 
-        // The bar gives a charge back after spinner_ChargeTime; with every slot full, no spinner.
-        screen = Run("wait 7", "Menu.GetSpinnerBtn");
+        // A charge back while every slot is full leaves the button off until a merge frees a slot;
+        // on a full field with a charge left, + shows the notice and makes no spinner.
+        Assert.Contains("(Menu.GetSpinnerBtn: the button is off or hidden)", Run("wait 7", "Menu.GetSpinnerBtn"));
+        var zeros = FieldSpinners().Where(s => Type(s) == 0).ToList();
+        Run("Menu.ClosePopUp");
+        Drag(zeros[0], zeros[1]);
+        screen = Run("wait 7", "Menu.GetSpinnerBtn", "Menu.GetSpinnerBtn");
         Assert.Contains("ui_NoticePopUp/Text: " + AdjustDataMng.Instance.UIName(170), screen);
         Assert.Equal(5, FieldSpinners().Count);
     }

@@ -68,7 +68,12 @@ public class ServiceTests : GameTest
             UnityBinder.StoreVersion = null;
             Assert.DoesNotContain("+popUp", Start());
             Assert.Equal(1, Time.timeScale);
+
+            // Versions compare part by part: 1.10.0 is newer than 1.9.0.
+            UnityBinder.AppVersion = "1.9.0";
+            UnityBinder.StoreVersion = "1.10.0";
+            Assert.Contains("+popUp", Start());
         }
-        finally { UnityBinder.StoreVersion = null; }
+        finally { UnityBinder.StoreVersion = null; UnityBinder.AppVersion = "1.0.0"; }
     }
 }
