@@ -82,9 +82,6 @@ public class Spinner : MonoBehaviour {
 
 	void Update () {
 
-		bool tem = true;
-		bool tem2 = true;
-
 		// Outside battle scenes, both the spawn target and the current position are clamped to the
 		// play area. The lower Y bound snaps to 98.4, slightly above the 98.2 trigger.
 		if (menu.gameScene <= 1 || menu.gameScene >= 5) {
@@ -119,11 +116,11 @@ public class Spinner : MonoBehaviour {
 			
 		else if (menu.gameScene == 3) {
 			
-			if (battleMove == tem && ready == tem && Time.timeScale == 1f) {
+			if (battleMove && ready && Time.timeScale == 1f) {
 				// Once launched, each frame adds a fraction of the stored direction. Speed-up
 				// shortens the divisor: moveSpeedUp 20 gives a divisor of 4 instead of 5.
 				transform.position += targetPosTemp / (5 - 5 * (objPool.moveSpeedUp * 0.01f));
-			} else if (battleMove == tem && !ready && Time.timeScale == 1f) {
+			} else if (battleMove && !ready && Time.timeScale == 1f) {
 				// While not ready after a hit, the top drifts along targetPos at a fifth of the
 				// launch rate and spins fast.
 				transform.position += targetPos / (25 - 5 * (objPool.moveSpeedUp * 0.01f));
@@ -132,7 +129,7 @@ public class Spinner : MonoBehaviour {
 			}
 
 
-			if (menu.enemyWait == false && ready == tem2) {
+			if (menu.enemyWait == false && ready) {
 				// A ready top that leaves the field goes back to its slot and stops moving.
 				if (transform.position.x >= 2.9f | transform.position.x <= -2.9f | transform.position.y >= 110f | transform.position.y <= -5f) {
 					battleMove = false;
@@ -161,9 +158,6 @@ public class Spinner : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D(Collider2D collider){
-		
-		bool tem4 = true;
-
 		if (collider.tag == "Enemy")
 		{
 
@@ -192,15 +186,15 @@ public class Spinner : MonoBehaviour {
 			}
 
 			objPool.BombEfcPop (collider.transform.position);
-			if (ready == tem4) {
+			if (ready) {
 				ready = false;
-				battleMove = tem4;
+				battleMove = true;
 			}
 
 			// Damage is attack plus atkUpNum percent. Attack 10 with atkUpNum 20 gives 12, and
 			// criticalDamageNum 50 on a crit makes it 18.
-			float temp1 = spinnerAtk * (objPool.atkUpNum * 0.01f);
-			temp1 += spinnerAtk;
+			float damage = spinnerAtk * (objPool.atkUpNum * 0.01f);
+			damage += spinnerAtk;
 
 			// criOn is only updated when crits are enabled, so with criticalOnNum 0 it keeps its
 			// last value.
@@ -210,9 +204,9 @@ public class Spinner : MonoBehaviour {
 				// from 1 to 99.
 				if (UnityEngine.Random.Range (1, 100) <= objPool.criticalOnNum) {
 				
-					float temp3 = temp1 * (objPool.criticalDamageNum * 0.01f);
-					temp1 += temp3;
-					criOn = tem4;
+					float critBonus = damage * (objPool.criticalDamageNum * 0.01f);
+					damage += critBonus;
+					criOn = true;
 				
 				} else {
 					
@@ -223,9 +217,9 @@ public class Spinner : MonoBehaviour {
 			// Hit points are subtracted only while still positive, but the damage popup is always
 			// shown.
 			if(collider.GetComponent<Battle> ().enemyHp > 0)
-				collider.GetComponent<Battle>().enemyHp = collider.GetComponent<Battle>().enemyHp - temp1;
+				collider.GetComponent<Battle>().enemyHp = collider.GetComponent<Battle>().enemyHp - damage;
 
-			collider.GetComponent<Battle> ().HpGageOn (temp1, criOn);
+			collider.GetComponent<Battle> ().HpGageOn (damage, criOn);
 			// Each hit uses one attack. Kills pay coins and update the destroy achievements; the
 			// stage counter is only decremented while above zero.
 			if (spinnerAtkCount > 0) {
@@ -261,16 +255,8 @@ public class Spinner : MonoBehaviour {
 					SearchEnemy ();
 				} else {
 					// If the enemy survives, negating both components makes the top bounce away.
-					if (targetPos.x > 0) {
-						targetPos.x = -targetPos.x;
-					} else {
-						targetPos.x = -targetPos.x;
-					}
-					if (targetPos.y > 0) {
-						targetPos.y = -targetPos.y;
-					} else {
-						targetPos.y = -targetPos.y;
-					}
+					targetPos.x = -targetPos.x;
+					targetPos.y = -targetPos.y;
 				}
 
 				// With no attacks left, the top is marked DeadSpinner, its collider is disabled,
@@ -289,22 +275,21 @@ public class Spinner : MonoBehaviour {
 					menu.BattleEndCheck ();
 				}
 			}
-		} else if (battle == tem4 && battleMove == tem4 && collider.tag == "Wall") {
-			if (ready == tem4) {
+		} else if (battle && battleMove && collider.tag == "Wall") {
+			if (ready) {
 				ready = false;
 			}
 			SearchEnemy ();
-		} else if (battle == tem4 && !ready && collider.tag == "Wall2") {
-			if (ready == tem4) {
+		} else if (battle && !ready && collider.tag == "Wall2") {
+			if (ready) {
 				ready = false;
-				battleMove = tem4;
+				battleMove = true;
 			}
 			SearchEnemy ();
 		}
 	}
 
 	public void SearchEnemy(){
-		bool tem5 = true;
 		// Only enemies closer than 100 units can be picked. If none qualify, enemy keeps its
 		// previous value.
 		float distance = 100;
@@ -323,7 +308,7 @@ public class Spinner : MonoBehaviour {
 			targetPos = enemy.transform.position - transform.position;
 		}
 
-		if (ready == tem5 && menu.stageClear == false) {
+		if (ready && menu.stageClear == false) {
 			ready = false;
 		}
 	}
@@ -378,7 +363,7 @@ public class Spinner : MonoBehaviour {
 				if (menu.tutoNum == 2) {
 					menu.tutoNum = 3;
 					objPool.spinner_GetBar.fillAmount = 1;
-					menu.spinner_GetBtn.GetComponent<Button>().enabled = false;
+					menu.spinner_GetBtn.enabled = false;
 
 					PlayerPrefs.SetInt ("TutorialNum", menu.tutoNum);
 					PlayerPrefs.Save ();
@@ -410,15 +395,15 @@ public class Spinner : MonoBehaviour {
 			
 			menu.spinner_NowNum_PlusMode--;
 			menu.spinner_Text_NowNum.text = menu.spinner_NowNum_PlusMode.ToString () + " / 10";
-			GetComponent<Spinner> ().spinnerType = typeValue;
-			GetComponent<Spinner> ().spinnerLevel = 1;
-			GetComponent<Spinner> ().spinnerAtk = AdjustDataMng.Instance.SpinnerAtk (typeValue);
-			GetComponent<Spinner> ().spinnerAtkCount = AdjustDataMng.Instance.SpinnerAtkCount (typeValue);
-			GetComponent<Spinner> ().spinnerAtkCountTemp = AdjustDataMng.Instance.SpinnerAtkCount (typeValue);
-			GetComponent<Spinner> ().spinnerStrengthen = AdjustDataMng.Instance.SpinnerStrengthen (typeValue) - 1 + 1;
-			GetComponent<Spinner> ().spinnerPrice = AdjustDataMng.Instance.SpinnerPrice (typeValue);
-			GetComponent<Spinner> ().spinnerSpeed = AdjustDataMng.Instance.SpinnerSpeed (typeValue);
-			GetComponent<Spinner> ().spinnerAcceleration = AdjustDataMng.Instance.SpinnerAcceleration (typeValue);
+			spinnerType = typeValue;
+			spinnerLevel = 1;
+			spinnerAtk = AdjustDataMng.Instance.SpinnerAtk (typeValue);
+			spinnerAtkCount = AdjustDataMng.Instance.SpinnerAtkCount (typeValue);
+			spinnerAtkCountTemp = AdjustDataMng.Instance.SpinnerAtkCount (typeValue);
+			spinnerStrengthen = AdjustDataMng.Instance.SpinnerStrengthen (typeValue) - 1 + 1;
+			spinnerPrice = AdjustDataMng.Instance.SpinnerPrice (typeValue);
+			spinnerSpeed = AdjustDataMng.Instance.SpinnerSpeed (typeValue);
+			spinnerAcceleration = AdjustDataMng.Instance.SpinnerAcceleration (typeValue);
 
 			GetComponent<Spine.Unity.SkeletonAnimation>().state.SetAnimation (0, "idle_" + typeValue, true);
 			menu.StartCoroutine("PlusMode_GetSpinnerOn");
@@ -430,20 +415,18 @@ public class Spinner : MonoBehaviour {
 	void OnTriggerStay2D(Collider2D collider)
 	{
 
-		bool tem = true;
-
 		// Merging happens only outside battle, and is disabled in scene 6.
 		if (collider.tag == "Spinner" &! battle)
 		{
-			if (ready == tem && combine == tem && menu.gameScene != 6) {
+			if (ready && combine && menu.gameScene != 6) {
 				// Tops match when both play the same Spine animation, meaning the same type, and
 				// both are ready.
-				if (collider.GetComponent<Spine.Unity.SkeletonAnimation> ().AnimationName == GetComponent<Spine.Unity.SkeletonAnimation> ().AnimationName && collider.GetComponent<Spinner> ().ready == tem) {
+				if (collider.GetComponent<Spine.Unity.SkeletonAnimation> ().AnimationName == GetComponent<Spine.Unity.SkeletonAnimation> ().AnimationName && collider.GetComponent<Spinner> ().ready) {
 
 					SoundMgr.inst.ShotSound (3);
 
 					// When fastGlow is on, a fastGlowNum percent chance skips one type ahead.
-					if (UnityEngine.Random.Range (1, 100) <= menu.fastGlowNum && menu.fastGlow == tem) {
+					if (UnityEngine.Random.Range (1, 100) <= menu.fastGlowNum && menu.fastGlow) {
 						collider.GetComponent<Spinner> ().Update_SpinnrerType (spinnerType + 2);
 						objPool.MixEfcPop (collider.transform.position, 1);
 					} else {
