@@ -9,7 +9,7 @@ public class ObjPool : MonoBehaviour
     public UpGrade upGrade;
     public int timerUp = 1;
 
-    List<GameObject> spinnerCombinePos;
+    List<GameObject> combineSpinners;
     List<GameObject> spinners;
     List<GameObject> enemySpinners;
     List<GameObject> enemyHpGages;
@@ -474,10 +474,10 @@ public class ObjPool : MonoBehaviour
     {
         // Collects every object tagged Spinner and sorts it by spinnerType, so spinners of the
         // same type end up next to each other.
-        spinnerCombinePos = new List<GameObject>();
-        GameObject[] tempObj = GameObject.FindGameObjectsWithTag("Spinner");
-        foreach (GameObject temp in tempObj) spinnerCombinePos.Add(temp);
-        spinnerCombinePos.Sort(SpnSort);
+        combineSpinners = new List<GameObject>();
+        GameObject[] spinnerObjs = GameObject.FindGameObjectsWithTag("Spinner");
+        foreach (GameObject spinner in spinnerObjs) combineSpinners.Add(spinner);
+        combineSpinners.Sort(SpnSort);
 
         MagnetOn2();
     }
@@ -496,32 +496,28 @@ public class ObjPool : MonoBehaviour
 
     /// <summary>
     /// Finds the first pair of different objects that play the same animation name, which stands
-    /// for the same type, and starts moving one onto the other. The 1-based counters skip pairing
-    /// an object with itself. With no match, nothing happens.
+    /// for the same type, and starts moving one onto the other. An object is never paired with
+    /// itself. With no match, nothing happens.
     /// </summary>
     public void MagnetOn2()
     {
-        bool tempCombineOk = false;
-        int tempNum1 = 0;
+        bool pairFound = false;
 
-        for (int i = 0; i < spinnerCombinePos.Count; i++)
+        for (int i = 0; i < combineSpinners.Count; i++)
         {
-            tempNum1++;
-            int tempNum2 = 0;
-            for (int j = 0; j < spinnerCombinePos.Count; j++)
+            for (int j = 0; j < combineSpinners.Count; j++)
             {
-                tempNum2++;
-                if (spinnerCombinePos[i].GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName == spinnerCombinePos[j].GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName && tempNum1 != tempNum2)
+                if (combineSpinners[i].GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName == combineSpinners[j].GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName && i != j)
                 {
-                    combine_Obj01 = spinnerCombinePos[i];
-                    combine_Obj02 = spinnerCombinePos[j];
+                    combine_Obj01 = combineSpinners[i];
+                    combine_Obj02 = combineSpinners[j];
                     StartCoroutine("MagnetGo");
-                    tempCombineOk = true;
+                    pairFound = true;
                     break;
                 }
             }
 
-            if (tempCombineOk == true)
+            if (pairFound == true)
             {
                 break;
             }
@@ -619,7 +615,7 @@ public class ObjPool : MonoBehaviour
                 }
                 spinners[i].transform.position = tempPos;
                 // Reads Quaternion x and y components, not Euler angles, as degrees.
-                spinners[i].gameObject.transform.transform.rotation = Quaternion.Euler(this.transform.rotation.x, this.transform.rotation.y, 0);
+                spinners[i].transform.rotation = Quaternion.Euler(this.transform.rotation.x, this.transform.rotation.y, 0);
 
                 spinners[i].SetActive(true);
             }
@@ -666,9 +662,9 @@ public class ObjPool : MonoBehaviour
                 if (spinners[i].activeSelf == false)
                 {
                     SoundMgr.inst.ShotSound(2);
-                    Vector3 temp = spinners[i].transform.position;
-                    // temp is only passed on as creatPos; the transform itself is not moved here.
-                    temp.Set(Random.Range(-1.7f, 1.8f), Random.Range(99.3f, 105), 0);
+                    Vector3 spawnPos = spinners[i].transform.position;
+                    // spawnPos is only passed on as creatPos; the transform itself is not moved here.
+                    spawnPos.Set(Random.Range(-1.7f, 1.8f), Random.Range(99.3f, 105), 0);
                     spinners[i].SetActive(true);
                     if (menu.gameScene <= 1)
                     {
@@ -690,7 +686,7 @@ public class ObjPool : MonoBehaviour
                     }
                     spinners[i].GetComponent<Spinner>().spinnerNumber = i;
                     spinners[i].GetComponent<Spinner>().posSlot = 99;
-                    spinners[i].GetComponent<Spinner>().creatPos = temp;
+                    spinners[i].GetComponent<Spinner>().creatPos = spawnPos;
                     spinners[i].GetComponent<Spinner>().CreatOn();
 
                     if (menu.gameScene <= 1)
@@ -775,16 +771,16 @@ public class ObjPool : MonoBehaviour
                 }
 
                 enemySpinners[i].GetComponent<Spine.Unity.SkeletonAnimation>().state.SetAnimation(0, "idle_" + enemyType[i], true);
-                Vector3 temp = enemySpinners[i].transform.position;
-                temp.Set(Random.Range(-2.5f, 2.5f), Random.Range(101, 104), 0);
+                Vector3 spawnPos = enemySpinners[i].transform.position;
+                spawnPos.Set(Random.Range(-2.5f, 2.5f), Random.Range(101, 104), 0);
                 enemySpinners[i].SetActive(true);
                 enemySpinners[i].GetComponent<CircleCollider2D>().enabled = true;
                 // enemyHpDown is a percentage: HP 200 with 25 gives 200 - 50 = 150. The HP gauge
                 // below repeats the same formula so both stay in step.
-                float tempEmHp = AdjustDataMng.Instance.EnemyHp(enemyType[i]) * (enemyHpDown * 0.01f);
-                enemySpinners[i].GetComponent<Battle>().enemyHp = AdjustDataMng.Instance.EnemyHp(enemyType[i]) - tempEmHp;
+                float hpReduction = AdjustDataMng.Instance.EnemyHp(enemyType[i]) * (enemyHpDown * 0.01f);
+                enemySpinners[i].GetComponent<Battle>().enemyHp = AdjustDataMng.Instance.EnemyHp(enemyType[i]) - hpReduction;
                 enemySpinners[i].GetComponent<Battle>().enemyCoin = AdjustDataMng.Instance.EnemyCoin(enemyType[i]);
-                enemySpinners[i].GetComponent<Battle>().creatPos = temp;
+                enemySpinners[i].GetComponent<Battle>().creatPos = spawnPos;
                 enemySpinners[i].GetComponent<Battle>().EnemyOn();
                 EnemyHpGagePop();
                 break;
@@ -842,10 +838,10 @@ public class ObjPool : MonoBehaviour
             if (enemyHpGages[i].activeSelf == false)
             {
                 enemyHpGages[i].SetActive(true);
-                float tempEmHp = AdjustDataMng.Instance.EnemyHp(enemyType[i]) * (enemyHpDown * 0.01f);
+                float hpReduction = AdjustDataMng.Instance.EnemyHp(enemyType[i]) * (enemyHpDown * 0.01f);
                 enemyHpGages[i].GetComponent<EnemyHpGage>().enemyPatner = enemySpinners[i];
-                enemyHpGages[i].GetComponent<EnemyHpGage>().enemyHpNum = AdjustDataMng.Instance.EnemyHp(enemyType[i]) - tempEmHp;
-                enemyHpGages[i].GetComponent<EnemyHpGage>().enemyHpNumTemp = AdjustDataMng.Instance.EnemyHp(enemyType[i]) - tempEmHp;
+                enemyHpGages[i].GetComponent<EnemyHpGage>().enemyHpNum = AdjustDataMng.Instance.EnemyHp(enemyType[i]) - hpReduction;
+                enemyHpGages[i].GetComponent<EnemyHpGage>().enemyHpNumTemp = AdjustDataMng.Instance.EnemyHp(enemyType[i]) - hpReduction;
                 enemyHpGages[i].GetComponent<EnemyHpGage>().EnemyHpBarReset();
                 enemySpinners[i].GetComponent<Battle>().thisHpGage = enemyHpGages[i];
                 PopDelay();
@@ -947,8 +943,6 @@ public class ObjPool : MonoBehaviour
 
     public void CoinEfcPop(Vector3 enemyPosValue, int enemyCoinValue, int coinOkValue)
     {
-        bool tempBool = true;
-
         // Capacity is 10; an 11th coin effect while all 10 are active is dropped.
         for (int i = 0; i < 10; i++)
         {
@@ -956,7 +950,7 @@ public class ObjPool : MonoBehaviour
             {
                 // coinOkValue 0 picks the coin animation, doubled while the coin-double UI is
                 // active; any other value shows treasure.
-                if (coinOkValue == 0 && menu.ui_Middle_CoinDouble.activeSelf == tempBool)
+                if (coinOkValue == 0 && menu.ui_Middle_CoinDouble.activeSelf)
                 {
                     coinEfcs[i].GetComponent<Spine.Unity.SkeletonAnimation>().state.SetAnimation(0, "coin_2", true);
                 }
