@@ -17,7 +17,7 @@ public class Menu : MonoBehaviour
 {
 	//자동전투 시스템을 위한 변수------------------
 
-	List<GameObject> spinnerBattlePos;
+	List<GameObject> battleSpinners;
 
 	//-----------------------------------------
 
@@ -1079,7 +1079,7 @@ public class Menu : MonoBehaviour
 	//게임 첫 화면에서 스피너 만들어 보라고 지시해주는 부분
 	public void TutorialOn()
 	{
-		Vector3 tt = tutoText.transform.position;
+		Vector3 tutoTextPos = tutoText.transform.position;
 
 		// Each step enables only the button the player must press next. Steps 0, 3, 6 and 9 first
 		// disable the whole menu.
@@ -1107,11 +1107,11 @@ public class Menu : MonoBehaviour
 			//-----------------
 
 
-			tt = spinner_GetBtn.transform.position;
+			tutoTextPos = spinner_GetBtn.transform.position;
 			// The hint is placed 210 units above the get button, and the guide sprite follows the
 			// text position.
-			tt.y = tt.y + 210;
-			tutoText.transform.position = tt;
+			tutoTextPos.y = tutoTextPos.y + 210;
+			tutoText.transform.position = tutoTextPos;
 			tutoText.text = AdjustDataMng.Instance.UIName(150);//이제__게임을__시작해보도록__하겠습니다
 			tutoSpainBase.transform.position = tutoText.transform.position;
 			tutoSpainBase.AnimationState.SetAnimation(0, "idle", false);
@@ -1119,7 +1119,7 @@ public class Menu : MonoBehaviour
 		}
 		else if (tutoNum == 1)
 		{
-			spinner_GetBtn.GetComponent<Button>().enabled = true;
+			spinner_GetBtn.enabled = true;
 			tutoText.text = AdjustDataMng.Instance.UIName(151);//+버튼을 눌러서 스피너를 만들어라
 			tutoSpainBase.gameObject.SetActive(true);
 			tutoSpainBase.transform.position = tutoText.transform.position;
@@ -1128,14 +1128,14 @@ public class Menu : MonoBehaviour
 		}
 		else if (tutoNum == 2)
 		{
-			GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
+			GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
 
-			foreach (GameObject SpinnerPUP in spinnerPos)
+			foreach (GameObject spinner in spinners)
 			{
-				SpinnerPUP.GetComponent<BoxCollider2D>().enabled = true;
+				spinner.GetComponent<BoxCollider2D>().enabled = true;
 			}
 
-			spinner_GetBtn.GetComponent<Button>().enabled = false;
+			spinner_GetBtn.enabled = false;
 
 			tutoText.text = AdjustDataMng.Instance.UIName(152);//합체는 비슷한 숫자랑 합치면 강해짐니당(손가락 확 돌리기 설명)
 
@@ -1144,12 +1144,12 @@ public class Menu : MonoBehaviour
 
 			tutoSpainBase.AnimationState.SetAnimation(0, "idle", false);
 
-			GameObject[] temp = GameObject.FindGameObjectsWithTag("Spinner");
+			GameObject[] tutoSpinners = GameObject.FindGameObjectsWithTag("Spinner");
 
 			// The first two spinners are placed side by side so the merge gesture can be shown on
 			// them. At least two spinners must exist here.
-			temp[0].transform.position = new Vector3(-1.3f, 102, 0);
-			temp[1].transform.position = new Vector3(1.5f, 101.5f, 0);
+			tutoSpinners[0].transform.position = new Vector3(-1.3f, 102, 0);
+			tutoSpinners[1].transform.position = new Vector3(1.5f, 101.5f, 0);
 
 			tutoSpain.gameObject.SetActive(true);
 			tutoSpain.AnimationState.SetAnimation(0, "tutorial_02", true);
@@ -1174,12 +1174,12 @@ public class Menu : MonoBehaviour
 			ui_Middle_Battle.GetComponent<Button>().enabled = false;
 			ui_Middle_GameMode.GetComponent<Button>().enabled = false;
 			ui_Middle_TabMode.GetComponent<Button>().enabled = false;
-			spinner_GetBtn.GetComponent<Button>().enabled = false;
+			spinner_GetBtn.enabled = false;
 			ui_Middle_CoinJob.GetComponent<Button>().enabled = true;
 
-			tt = spinner_GetBtn.transform.position;
-			tt.y = tt.y + 210;
-			tutoText.transform.position = tt;
+			tutoTextPos = spinner_GetBtn.transform.position;
+			tutoTextPos.y = tutoTextPos.y + 210;
+			tutoText.transform.position = tutoTextPos;
 			tutoText.text = AdjustDataMng.Instance.UIName(153);//자동 수익화 모드 들어가라
 			tutoSpainBase.transform.position = tutoText.transform.position;
 
@@ -1202,11 +1202,11 @@ public class Menu : MonoBehaviour
 		else if (tutoNum == 5)
 		{
 			
-			spinner_GetBtn.GetComponent<Button>().enabled = true;
+			spinner_GetBtn.enabled = true;
 
-			tt = spinner_GetBtn.transform.position;
-			tt.y = tt.y + 210;
-			tutoText.transform.position = tt;
+			tutoTextPos = spinner_GetBtn.transform.position;
+			tutoTextPos.y = tutoTextPos.y + 210;
+			tutoText.transform.position = tutoTextPos;
 			tutoText.text = AdjustDataMng.Instance.UIName(155);//5번 눌러 현재 스피너알 5개로 맞추면 강화 + 초기화 튜토리얼 옴
 			tutoSpainBase.gameObject.SetActive(true);
 			tutoSpainBase.transform.position = tutoText.transform.position;
@@ -1234,12 +1234,12 @@ public class Menu : MonoBehaviour
 			ui_Middle_Battle.GetComponent<Button>().enabled = false;
 			ui_Middle_GameMode.GetComponent<Button>().enabled = false;
 			ui_Middle_TabMode.GetComponent<Button>().enabled = false;
-			spinner_GetBtn.GetComponent<Button>().enabled = false;
+			spinner_GetBtn.enabled = false;
 			ui_Middle_Battle.GetComponent<Button>().enabled = true;
 
-			tt = spinner_GetBtn.transform.position;
-			tt.y = tt.y + 210;
-			tutoText.transform.position = tt;
+			tutoTextPos = spinner_GetBtn.transform.position;
+			tutoTextPos.y = tutoTextPos.y + 210;
+			tutoText.transform.position = tutoTextPos;
 			tutoText.text = AdjustDataMng.Instance.UIName(156);//전투 들어가라
 			tutoSpainBase.transform.position = tutoText.transform.position;
 
@@ -1264,8 +1264,8 @@ public class Menu : MonoBehaviour
 			ui_Back_BattleSelect.GetComponent<Button>().enabled = true;
 			ui_Back_BattleIn.GetComponent<Button>().enabled = false;
 			//-----------------
-			tt = spinner_GetBtn.transform.position;
-			tutoText.transform.position = tt;
+			tutoTextPos = spinner_GetBtn.transform.position;
+			tutoText.transform.position = tutoTextPos;
 			tutoText.text = AdjustDataMng.Instance.UIName(158);
 			tutoSpainBase.transform.position = tutoText.transform.position;
 
@@ -1291,12 +1291,12 @@ public class Menu : MonoBehaviour
 			ui_Middle_Battle.GetComponent<Button>().enabled = false;
 			ui_Middle_GameMode.GetComponent<Button>().enabled = false;
 			ui_Middle_TabMode.GetComponent<Button>().enabled = false;
-			spinner_GetBtn.GetComponent<Button>().enabled = false;
+			spinner_GetBtn.enabled = false;
 			ui_Down_SpinnerUpgrade.GetComponent<Button>().enabled = true;
 
-			tt = spinner_GetBtn.transform.position;
-			tt.y = tt.y + 210;
-			tutoText.transform.position = tt;
+			tutoTextPos = spinner_GetBtn.transform.position;
+			tutoTextPos.y = tutoTextPos.y + 210;
+			tutoText.transform.position = tutoTextPos;
 			tutoText.text = AdjustDataMng.Instance.UIName(159);//강화 펼쳐라
 			tutoSpainBase.gameObject.SetActive(true);
 			tutoSpainBase.transform.position = tutoText.transform.position;
@@ -1336,7 +1336,7 @@ public class Menu : MonoBehaviour
 			ui_Middle_Battle.GetComponent<Button>().enabled = true;
 			ui_Middle_GameMode.GetComponent<Button>().enabled = true;
 			ui_Middle_TabMode.GetComponent<Button>().enabled = true;
-			spinner_GetBtn.GetComponent<Button>().enabled = true;
+			spinner_GetBtn.enabled = true;
 			ui_Back_SpinnerUpdate.GetComponent<Button>().enabled = true;
 			//-----------------
 			//끝난당
@@ -1467,18 +1467,18 @@ public class Menu : MonoBehaviour
 		{
 			//Kill UI
 			tutoSpainBase.gameObject.SetActive(false);
-			spinner_GetBtn.GetComponent<Button>().enabled = false;
+			spinner_GetBtn.enabled = false;
 			tutoText.text = string.Empty;
 			tutoSpain.gameObject.SetActive(false);
 			tutoNum = 1;
 			PlayerPrefs.SetInt("TutorialNum", tutoNum);
 			PlayerPrefs.Save();
 
-			GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
+			GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
 
-			foreach (GameObject SpinnerPUP in spinnerPos)
+			foreach (GameObject spinner in spinners)
 			{
-				SpinnerPUP.GetComponent<BoxCollider2D>().enabled = false;
+				spinner.GetComponent<BoxCollider2D>().enabled = false;
 			}
 
 			Invoke("TutorialOn", 2);
@@ -1490,7 +1490,7 @@ public class Menu : MonoBehaviour
 
 			objPool.spinner_GetBar.fillAmount = 1;
 
-			spinner_GetBtn.GetComponent<Button>().enabled = false;
+			spinner_GetBtn.enabled = false;
 
 			tutoText.text = string.Empty;
 
@@ -1500,11 +1500,11 @@ public class Menu : MonoBehaviour
 			PlayerPrefs.SetInt("TutorialNum", tutoNum);
 			PlayerPrefs.Save();
 
-			GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
+			GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
 
-			foreach (GameObject SpinnerPUP in spinnerPos)
+			foreach (GameObject spinner in spinners)
 			{
-				SpinnerPUP.GetComponent<BoxCollider2D>().enabled = false;
+				spinner.GetComponent<BoxCollider2D>().enabled = false;
 			}
 
 			Invoke("TutorialOn", 2);
@@ -1614,7 +1614,6 @@ public class Menu : MonoBehaviour
 
 	IEnumerator AutoBattle()
 	{
-		bool readyCheck = true;
 		// The list is sorted by attack, strongest first. The loop scans from the end, so the
 		// weakest idle spinner is launched first.
 		SpinnerBattleZonePos(1);
@@ -1625,15 +1624,15 @@ public class Menu : MonoBehaviour
 			//적이 모두 쓰러졌을 때 지연현상--------------------------------------
 			if (enemyWait == false)
 			{
-				for (int i = spinnerBattlePos.Count - 1; i >= 0; i--)
+				for (int i = battleSpinners.Count - 1; i >= 0; i--)
 				{
 					//전투하지 않는 스피너를 찾고 전투 움직임을 참으로 만들어줌
-					if (spinnerBattlePos[i].GetComponent<Spinner>().ready == readyCheck
-						& spinnerBattlePos[i].GetComponent<Spinner>().battleMove == false)
+					if (battleSpinners[i].GetComponent<Spinner>().ready
+						& battleSpinners[i].GetComponent<Spinner>().battleMove == false)
 					{
-						spinnerBattlePos[i].GetComponent<Spinner>().battleMove = true;
+						battleSpinners[i].GetComponent<Spinner>().battleMove = true;
 
-						spinnerBattlePos[i].GetComponent<Spinner>().SearchEnemy();
+						battleSpinners[i].GetComponent<Spinner>().SearchEnemy();
 
 						//자동전투 업적 증가
 						objPool.Achievements_AutoBattle_Easy++;
@@ -1727,11 +1726,11 @@ public class Menu : MonoBehaviour
 				noticeImage_DiamondBox.SetActive(false);
 				objPool.diamondBox_GetBar.fillAmount = 0;
 				objPool.diamondBox_Time = 0;
-				Vector3 tt = Camera.main.ScreenToWorldPoint(ui_Middle_DiamondBox.transform.position);
-				tt.x = tt.x + 0.5f;				
-				tt.z = 0;
+				Vector3 coinEffectPos = Camera.main.ScreenToWorldPoint(ui_Middle_DiamondBox.transform.position);
+				coinEffectPos.x = coinEffectPos.x + 0.5f;				
+				coinEffectPos.z = 0;
 				diamond_NowNum++;
-				objPool.CoinEfcPop(tt, 1, 1);
+				objPool.CoinEfcPop(coinEffectPos, 1, 1);
 			}
 		}
 		else
@@ -1788,46 +1787,44 @@ public class Menu : MonoBehaviour
 		enemyWait = false;
 		controlWaitSpain.gameObject.SetActive(false);
 		//스피너 리셋--------------------------------------------
-		int i = 0;
-		GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject SpinnerPUP in spinnerPos)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
-			SpinnerPUP.GetComponent<BoxCollider2D>().enabled = true;
-			SpinnerPUP.GetComponent<Spinner>().combine = false;
-			SpinnerPUP.GetComponent<Spinner>().ready = true;
-			SpinnerPUP.GetComponent<Spinner>().battle = false;
-			SpinnerPUP.GetComponent<Spinner>().battleMove = false;
-			SpinnerPUP.GetComponent<Spinner>().spinnerAtkCount = SpinnerPUP.GetComponent<Spinner>().spinnerAtkCountTemp;
-			Vector3 tt = SpinnerPUP.transform.position;
+			spinner.GetComponent<BoxCollider2D>().enabled = true;
+			spinner.GetComponent<Spinner>().combine = false;
+			spinner.GetComponent<Spinner>().ready = true;
+			spinner.GetComponent<Spinner>().battle = false;
+			spinner.GetComponent<Spinner>().battleMove = false;
+			spinner.GetComponent<Spinner>().spinnerAtkCount = spinner.GetComponent<Spinner>().spinnerAtkCountTemp;
+			Vector3 combinePos = spinner.transform.position;
 			// Slot 99 means the spinner has no saved position, so it gets a random spot in the
 			// combine area. Other slots fall back to a random spot only if the saved key is
 			// missing.
-			if (SpinnerPUP.GetComponent<Spinner>().posSlot != 99)
+			if (spinner.GetComponent<Spinner>().posSlot != 99)
 			{
-				tt.x = PlayerPrefs.GetFloat("spinnerPos_X" + SpinnerPUP.GetComponent<Spinner>().posSlot,
+				combinePos.x = PlayerPrefs.GetFloat("spinnerPos_X" + spinner.GetComponent<Spinner>().posSlot,
 					UnityEngine.Random.Range(-1.9f, 1.85f));
-				tt.y = PlayerPrefs.GetFloat("spinnerPos_Y" + SpinnerPUP.GetComponent<Spinner>().posSlot,
+				combinePos.y = PlayerPrefs.GetFloat("spinnerPos_Y" + spinner.GetComponent<Spinner>().posSlot,
 					UnityEngine.Random.Range(98.5f, 104.5f));
 			}
 			else
 			{
-				tt.Set(UnityEngine.Random.Range(-1.9f, 1.85f), UnityEngine.Random.Range(98.5f, 104.5f), 0);
+				combinePos.Set(UnityEngine.Random.Range(-1.9f, 1.85f), UnityEngine.Random.Range(98.5f, 104.5f), 0);
 			}
-			SpinnerPUP.transform.position = tt;
-			SpinnerPUP.transform.GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
-			SpinnerPUP.transform.transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y, 0);
-			i++;
+			spinner.transform.position = combinePos;
+			spinner.GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
+			spinner.transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y, 0);
 		}
 		//----------------------------------------------------
 		//적 리셋------------------------------------------------
-		GameObject[] enemyPos = GameObject.FindGameObjectsWithTag("Enemy");
-		foreach (GameObject EnemyPos in enemyPos)
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+		foreach (GameObject enemy in enemies)
 		{
-			EnemyPos.transform.position = EnemyPos.GetComponent<Battle>().originalPos;
-			EnemyPos.GetComponent<Battle>().ready = false;
-			EnemyPos.GetComponent<Battle>().StopCoroutine("MoveEnemy");
-			EnemyPos.GetComponent<Battle>().thisHpGage.SetActive(false);
-			EnemyPos.SetActive(false);
+			enemy.transform.position = enemy.GetComponent<Battle>().originalPos;
+			enemy.GetComponent<Battle>().ready = false;
+			enemy.GetComponent<Battle>().StopCoroutine("MoveEnemy");
+			enemy.GetComponent<Battle>().thisHpGage.SetActive(false);
+			enemy.SetActive(false);
 		}
 		//---------------------------------------------------------
 		//전투 하기 전 리스트 큐브---------------------------
@@ -2004,11 +2001,11 @@ public class Menu : MonoBehaviour
 		else if (gameScene > 1)
 		{
 			//코인 모드 끝으로 검색해도 무방함.
-			GameObject[] coinEff = GameObject.FindGameObjectsWithTag("CoinEffect");
-			foreach (GameObject cone in coinEff)
+			GameObject[] coinEffects = GameObject.FindGameObjectsWithTag("CoinEffect");
+			foreach (GameObject coinEffect in coinEffects)
 			{
-				cone.GetComponent<CoinEffect>().CoinSum();
-				cone.SetActive(false);
+				coinEffect.GetComponent<CoinEffect>().CoinSum();
+				coinEffect.SetActive(false);
 			}
 
 			gameScene = 0;
@@ -2082,20 +2079,20 @@ public class Menu : MonoBehaviour
 	public void SpinnerPosSave()
 	{
 		int i = 0;
-		GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject SpinnerPUP in spinnerPos)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
 			// The slot index follows the order FindGameObjectsWithTag returns. spinnerMainPos must
 			// be at least as long as the number of spinners.
-			spinnerMainPos[i] = SpinnerPUP.transform.position;
-			SpinnerPUP.GetComponent<Spinner>().posSlot = i;
+			spinnerMainPos[i] = spinner.transform.position;
+			spinner.GetComponent<Spinner>().posSlot = i;
 			
 			//pref 값 저장들---------------
-			PlayerPrefs.SetFloat("spinnerPos_X" + i, SpinnerPUP.transform.position.x);
-			PlayerPrefs.SetFloat("spinnerPos_Y" + i, SpinnerPUP.transform.position.y);
+			PlayerPrefs.SetFloat("spinnerPos_X" + i, spinner.transform.position.x);
+			PlayerPrefs.SetFloat("spinnerPos_Y" + i, spinner.transform.position.y);
 			// The slot is also saved per spinnerNumber, so each saved position can be matched back
 			// to its spinner on load.
-			PlayerPrefs.SetInt("spinnerPosSave" + SpinnerPUP.GetComponent<Spinner>().spinnerNumber, i);
+			PlayerPrefs.SetInt("spinnerPosSave" + spinner.GetComponent<Spinner>().spinnerNumber, i);
 			PlayerPrefs.Save();
 			//----------------------------
 			i++;
@@ -2118,10 +2115,10 @@ public class Menu : MonoBehaviour
 	public void Menu_Middle_Mode_Tab()
 	{
 		SoundMgr.inst.ShotSound(0);
-		GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject SpinnerPUP in spinnerPos)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
-			SpinnerPUP.transform.position = new Vector3(0, 0, 0);
+			spinner.transform.position = new Vector3(0, 0, 0);
 		}
 
 		// A merge or magnet in progress is finished before the mode screen opens.
@@ -2137,9 +2134,9 @@ public class Menu : MonoBehaviour
 			ui_Middle_TabMode.SetActive(false);
 			ui_InGame_ModeSelect_Tab.SetActive(true);
 			ui_Middle_GameMode.SetActive(true);
-			int temp = PlayerPrefs.GetInt("TabTreasureNum", 0);
+			int treasureNum = PlayerPrefs.GetInt("TabTreasureNum", 0);
 
-			for (int i = 0; i<temp; i++)
+			for (int i = 0; i<treasureNum; i++)
 			{
 				// Each already-earned treasure slot (1..count) is refilled and made clickable. The
 				// last call leaves the description of the highest one in the treasure text.
@@ -2182,8 +2179,7 @@ public class Menu : MonoBehaviour
 		{
 			if(i > 0)
 			{
-				float temp = tabModeChallengeNum * 0.3f;
-				tabModeChallengeNum = tabModeChallengeNum+(int)temp;
+				tabModeChallengeNum = tabModeChallengeNum+(int)(tabModeChallengeNum * 0.3f);
 			}
 			else
 			{
@@ -2194,16 +2190,16 @@ public class Menu : MonoBehaviour
 		tabModeTimeBar.fillAmount = 1;
 		tabModeRotateText.text = "0/"+tabModeChallengeNum.ToString();
 		tabModeRotateBar.fillAmount = 1;
-		GameObject[] spinner = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject spinnerTemp in spinner)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
 			// The same per-spinner sum is shown as the expected gain per tap on the start popup.
 			// The counter is then reset to 0 before play begins.
-			tabModeTabNum = tabModeTabNum + spinnerTemp.GetComponent<Spinner>().spinnerType + 1;
-			Vector3 tt = spinnerTemp.transform.position;
-			tt.Set(UnityEngine.Random.Range(-1.7f, 1.8f),
+			tabModeTabNum = tabModeTabNum + spinner.GetComponent<Spinner>().spinnerType + 1;
+			Vector3 randomPos = spinner.transform.position;
+			randomPos.Set(UnityEngine.Random.Range(-1.7f, 1.8f),
 				UnityEngine.Random.Range(99.3f, 104f), 0);
-			spinnerTemp.transform.position = tt;
+			spinner.transform.position = randomPos;
 		}
 
 		tabModeSpinnerRotateText.text = AdjustDataMng.Instance.UIName(206)+": "+tabModeTabNum;
@@ -2232,8 +2228,7 @@ public class Menu : MonoBehaviour
 		{
 			if(i > 0)
 			{
-				float temp = tabModeChallengeNum * 0.3f;
-				tabModeChallengeNum = tabModeChallengeNum+(int)temp;
+				tabModeChallengeNum = tabModeChallengeNum+(int)(tabModeChallengeNum * 0.3f);
 			}
 			else
 			{
@@ -2299,15 +2294,15 @@ public class Menu : MonoBehaviour
 					resultUI.transform.Find("PopUp_NewSpinner").gameObject.SetActive(false);
 					mode_ResultImgage.gameObject.SetActive(true);
 
-					int temp = PlayerPrefs.GetInt("TabTreasureNum", 0);
+					int treasureNum = PlayerPrefs.GetInt("TabTreasureNum", 0);
 					// Treasure sprites start at index 1 because index 0 is the diamond result
 					// image. The saved count advances by one per treasure.
-					mode_ResultImgage.sprite = mode_ResultSprite[temp+1];
-					tabMode_TreasureImage[temp+1].sprite = mode_ResultSprite[temp+1];
-					PlayerPrefs.SetInt("TabTreasureNum", temp + 1);
+					mode_ResultImgage.sprite = mode_ResultSprite[treasureNum+1];
+					tabMode_TreasureImage[treasureNum+1].sprite = mode_ResultSprite[treasureNum+1];
+					PlayerPrefs.SetInt("TabTreasureNum", treasureNum + 1);
 
 					text_Result_PlusMode_CombineResult.text = "["+"LV."+tabModeLevelNum .ToString()+" "+AdjustDataMng.Instance.UIName(205)
-						+"]\n"+AdjustDataMng.Instance.UIName(201)+": "+AdjustDataMng.Instance.UIName(209+temp+1);
+						+"]\n"+AdjustDataMng.Instance.UIName(201)+": "+AdjustDataMng.Instance.UIName(209+treasureNum+1);
 					text_Result_PlusMode_Ok.text = "LV." +(tabModeLevelNum+1).ToString()+" "
 						+AdjustDataMng.Instance.UIName(203);
 				}
@@ -2364,18 +2359,18 @@ public class Menu : MonoBehaviour
 		
 	public void TabRotateSum()
 	{
-		GameObject[] spinner = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject spinnerTemp in spinner)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
 			// Each tap adds spinnerType + 1 for every spinner on the field. For example, three
 			// spinners of types 0, 2 and 4 add 1 + 3 + 5 = 9.
-			tabModeTabNum = tabModeTabNum + spinnerTemp.GetComponent<Spinner>().spinnerType + 1;
+			tabModeTabNum = tabModeTabNum + spinner.GetComponent<Spinner>().spinnerType + 1;
 			tabModeRotateText.text = tabModeTabNum.ToString() + "/" + tabModeChallengeNum.ToString();
 			// The bar shows the remaining share. The part in brackets is integer maths, done
 			// before scaling. For example, target 10000 with 2500 done gives 100*7500/10000 = 75,
 			// then 0.75.
 			tabModeRotateBar.fillAmount = 100*(tabModeChallengeNum-tabModeTabNum)/tabModeChallengeNum*0.01f;
-			spinnerTemp.transform.GetComponent<Spinner>().StartCoroutine("SpinnerRotation");
+			spinner.GetComponent<Spinner>().StartCoroutine("SpinnerRotation");
 		}
 	}
 
@@ -2389,11 +2384,11 @@ public class Menu : MonoBehaviour
 			// timer keeps running in other scenes.
 			if(gameScene<=1)
 			{
-				GameObject[] spinner = GameObject.FindGameObjectsWithTag("Spinner");
+				GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
 
-				foreach (GameObject spinnerTemp in spinner)
+				foreach (GameObject spinner in spinners)
 				{
-					tabMode_autoGetCoin +=spinnerTemp.transform.GetComponent<Spinner>().spinnerType+1;
+					tabMode_autoGetCoin +=spinner.GetComponent<Spinner>().spinnerType+1;
 				}
 				// The bonus is a percentage, truncated. For example, a 20-coin base at 9 % adds
 				// (int)1.8 = 1, for 21 in total.
@@ -2489,11 +2484,11 @@ public class Menu : MonoBehaviour
 			StopCoroutine("PlusMode_GetSpinnerOn");
 			StopCoroutine("PlusMode_TimeLimited");
 			spinner_NowNum_PlusMode = 0;
-			GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-			foreach (GameObject SpinnerPUP in spinnerPos)
+			GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+			foreach (GameObject spinner in spinners)
 			{
-				SpinnerPUP.SetActive(false);
-				SpinnerPUP.transform.position = SpinnerPUP.GetComponent<Spinner>().originalPos;
+				spinner.SetActive(false);
+				spinner.transform.position = spinner.GetComponent<Spinner>().originalPos;
 			}
 			// The cooldown restarts from the moment the mode was left, overwriting the time saved
 			// at the start.
@@ -2514,11 +2509,11 @@ public class Menu : MonoBehaviour
 			{
 				StopCoroutine("TabMode_TimeLimited");
 				tabModeTabNum=0;
-				GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-				foreach (GameObject SpinnerPUP in spinnerPos)
+				GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+				foreach (GameObject spinner in spinners)
 				{
-					SpinnerPUP.SetActive(false);
-					SpinnerPUP.transform.position = SpinnerPUP.GetComponent<Spinner>().originalPos;
+					spinner.SetActive(false);
+					spinner.transform.position = spinner.GetComponent<Spinner>().originalPos;
 				}
 				objPool.SpinnerDataLoad();
 				UI_Clear_Back();
@@ -2536,10 +2531,10 @@ public class Menu : MonoBehaviour
 	public void Menu_Middle_Mode_GameMode()//------------------------------
 	{
 		SoundMgr.inst.ShotSound(0);
-		GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject SpinnerPUP in spinnerPos)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
-			SpinnerPUP.transform.position = new Vector3(0, 0, 0);
+			spinner.transform.position = new Vector3(0, 0, 0);
 		}
 
 		if (objPool.combine_Obj01 != null | objPool.combine_Obj02 != null)
@@ -2603,11 +2598,11 @@ public class Menu : MonoBehaviour
 		plusModeTimeText.text = "30";
 		spinner_Text_NowNum.text = spinner_NowNum_PlusMode.ToString() + " / 10";
 
-		GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject SpinnerPUP in spinnerPos)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
-			SpinnerPUP.SetActive(false);
-			SpinnerPUP.transform.position = SpinnerPUP.GetComponent<Spinner>().originalPos;
+			spinner.SetActive(false);
+			spinner.transform.position = spinner.GetComponent<Spinner>().originalPos;
 		}
 		resultUI.SetActive(true);
 		resultUI.transform.Find("PopUp_ModeStart").gameObject.SetActive(true);
@@ -2690,7 +2685,7 @@ public class Menu : MonoBehaviour
 
 				// The list was sorted by descending type, so index 0 is the highest type. That
 				// type number is both shown and paid out as diamonds.
-				int value = spinnerBattlePos[0].GetComponent<Spinner>().spinnerType;
+				int value = battleSpinners[0].GetComponent<Spinner>().spinnerType;
 
 				text_Result_PlusMode_CombineResult.text = AdjustDataMng.Instance.UIName(192) + " " +value+" "
 					+ AdjustDataMng.Instance.UIName(193)+"\n"+AdjustDataMng.Instance.UIName(202) + " + "+value;
@@ -2718,9 +2713,6 @@ public class Menu : MonoBehaviour
 		mode_CoolTimeNum[0] = 600 - coolTime_PlusMode_MiddileTime;
 		while (true)
 		{
-			System.DateTime nowTime_PlusMode = System.DateTime.Now;
-			System.TimeSpan coolTime_PlusMode_NowTime = nowTime_PlusMode - gmaeEndDateTime_PlusMode;
-			double coolTime_PlusMode_FinalTime = coolTime_PlusMode_NowTime.TotalSeconds;
 			// The countdown is decremented once per loop pass. It is not recomputed from the
 			// clock, so it relies on the one-second wait at the end of the loop.
 			mode_CoolTimeNum[0]--;
@@ -2746,11 +2738,11 @@ public class Menu : MonoBehaviour
 		StopCoroutine("PlusMode_GetSpinnerOn");
 		StopCoroutine("PlusMode_TimeLimited");
 		spinner_NowNum_PlusMode = 0;
-		GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject SpinnerPUP in spinnerPos)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
-			SpinnerPUP.SetActive(false);
-			SpinnerPUP.transform.position = SpinnerPUP.GetComponent<Spinner>().originalPos;
+			spinner.SetActive(false);
+			spinner.transform.position = spinner.GetComponent<Spinner>().originalPos;
 		}
 
 		if(mode_CoolTime[0])
@@ -2808,10 +2800,10 @@ public class Menu : MonoBehaviour
 	//mod 5
 	public void Menu_Middle_Battle()
 	{	
-		GameObject[] spinnerPos = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject SpinnerPUP in spinnerPos)
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
-			SpinnerPUP.transform.position = new Vector3(0, 0, 0);
+			spinner.transform.position = new Vector3(0, 0, 0);
 		}
 
 		if (objPool.combine_Obj01 != null | objPool.combine_Obj02 != null)
@@ -2964,10 +2956,10 @@ public class Menu : MonoBehaviour
 			}
 			// Spinners retagged as dead in EnemyEndCheck get their normal tag back here, so the
 			// next wave can find them again.
-			GameObject[] DeathTest = GameObject.FindGameObjectsWithTag("DeadSpinner");
-			foreach (GameObject DeathTest02 in DeathTest)
+			GameObject[] deadSpinners = GameObject.FindGameObjectsWithTag("DeadSpinner");
+			foreach (GameObject deadSpinner in deadSpinners)
 			{
-				DeathTest02.tag = "Spinner";
+				deadSpinner.tag = "Spinner";
 			}
 
 			// The stage advances and the enemy counter is reset before new enemy data is loaded.
@@ -2984,11 +2976,11 @@ public class Menu : MonoBehaviour
 	{
 		SpinnerBattleZonePos(1);
 		spinnerCount = 0;
-		for (int i = 0; i < spinnerBattlePos.Count; i++)
+		for (int i = 0; i < battleSpinners.Count; i++)
 		{
-			spinnerBattlePos[i].GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
+			battleSpinners[i].GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
 			spinnerCount++;
-			battlePlayerPos = spinnerBattlePos[i].transform.position;
+			battlePlayerPos = battleSpinners[i].transform.position;
 
 			if (spinnerCount <= 5)
 			{
@@ -3032,8 +3024,8 @@ public class Menu : MonoBehaviour
 				battlePlayerPos.x = -2.1f + 0.7f * (spinnerCount - 30);
 				battlePlayerPos.y = 100.4f;
 			}
-			spinnerBattlePos[i].transform.position = battlePlayerPos;
-			spinnerBattlePos[i].transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y, 0);
+			battleSpinners[i].transform.position = battlePlayerPos;
+			battleSpinners[i].transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y, 0);
 		}
 	}
 
@@ -3041,11 +3033,11 @@ public class Menu : MonoBehaviour
 	{
 		SpinnerBattleZonePos(0);
 		spinnerCount = 0;
-		for (int i = 0; i < spinnerBattlePos.Count; i++)
+		for (int i = 0; i < battleSpinners.Count; i++)
 		{
-			spinnerBattlePos[i].GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
+			battleSpinners[i].GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
 			spinnerCount++;
-			battlePlayerPos = spinnerBattlePos[i].transform.position;
+			battlePlayerPos = battleSpinners[i].transform.position;
 
 			if (spinnerCount <= 5)
 			{
@@ -3092,15 +3084,15 @@ public class Menu : MonoBehaviour
 				battlePlayerPos.y = 99f;
 			}
 			//---------------------------------------------------------------------
-			spinnerBattlePos[i].GetComponent<BoxCollider2D>().enabled = true;
-			spinnerBattlePos[i].GetComponent<Spinner>().battle = true;
-			spinnerBattlePos[i].GetComponent<Spinner>().ready = true;
-			spinnerBattlePos[i].GetComponent<Spinner>().battleMove = false;
-			spinnerBattlePos[i].GetComponent<Spinner>().combine = false;
-			spinnerBattlePos[i].GetComponent<Spinner>().spinnerAtkCount = spinnerBattlePos[i].GetComponent<Spinner>().spinnerAtkCountTemp;
-			spinnerBattlePos[i].GetComponent<Spinner>().spinnerPos = battlePlayerPos;
-			spinnerBattlePos[i].transform.position = battlePlayerPos;
-			spinnerBattlePos[i].transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y, 0);
+			battleSpinners[i].GetComponent<BoxCollider2D>().enabled = true;
+			battleSpinners[i].GetComponent<Spinner>().battle = true;
+			battleSpinners[i].GetComponent<Spinner>().ready = true;
+			battleSpinners[i].GetComponent<Spinner>().battleMove = false;
+			battleSpinners[i].GetComponent<Spinner>().combine = false;
+			battleSpinners[i].GetComponent<Spinner>().spinnerAtkCount = battleSpinners[i].GetComponent<Spinner>().spinnerAtkCountTemp;
+			battleSpinners[i].GetComponent<Spinner>().spinnerPos = battlePlayerPos;
+			battleSpinners[i].transform.position = battlePlayerPos;
+			battleSpinners[i].transform.rotation = Quaternion.Euler(transform.rotation.x, transform.rotation.y, 0);
 
 		}
 		// The player count shown in battle is the current spinner count when the formation was
@@ -3114,30 +3106,30 @@ public class Menu : MonoBehaviour
 	//기본 스피너에서 강화 스피너를 빼고 정리
 	public void SpinnerBattleZonePos(int modeValue)
 	{
-		spinnerBattlePos = new List<GameObject>();
-		GameObject[] spinnerTest = GameObject.FindGameObjectsWithTag("Spinner");
-		foreach (GameObject spinnerTest02 in spinnerTest)
+		battleSpinners = new List<GameObject>();
+		GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+		foreach (GameObject spinner in spinners)
 		{
-			spinnerBattlePos.Add(spinnerTest02);
+			battleSpinners.Add(spinner);
 		}
 		//0=스피너 등급//1=AtkSort//2=PosSort//3=스피너 종류
 		if (modeValue == 0)
 		{
 			// 0 sorts by ascending type, 1 by descending attack, 2 by ascending saved slot, 3 by
 			// descending type.
-			spinnerBattlePos.Sort(SpnSort);
+			battleSpinners.Sort(SpnSort);
 		}
 		else if (modeValue == 1)
 		{
-			spinnerBattlePos.Sort(AtkSort);
+			battleSpinners.Sort(AtkSort);
 		}
 		else if (modeValue == 2)
 		{
-			spinnerBattlePos.Sort(PosSort);
+			battleSpinners.Sort(PosSort);
 		}
 		else if (modeValue == 3)
 		{
-			spinnerBattlePos.Sort(TypeSort);
+			battleSpinners.Sort(TypeSort);
 		}
 	}
 
@@ -3202,47 +3194,47 @@ public class Menu : MonoBehaviour
 
 	public void EnemyEndCheck()
 	{
-		GameObject[] enemyNowNum = GameObject.FindGameObjectsWithTag("Enemy");
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
 
 		//mod 7
-		if (enemyNowNum.Length == 0 | objPool.enemySpinner_StageNum == 0)
+		if (enemies.Length == 0 | objPool.enemySpinner_StageNum == 0)
 		{
-			for (int i = 0; i < enemyNowNum.Length; i++)
+			for (int i = 0; i < enemies.Length; i++)
 			{
-				if (enemyNowNum[i].activeSelf)
+				if (enemies[i].activeSelf)
 				{
-					enemyNowNum[i].GetComponent<Battle>().EnemyReset();
-					enemyNowNum[i].GetComponent<CircleCollider2D>().enabled = false;
+					enemies[i].GetComponent<Battle>().EnemyReset();
+					enemies[i].GetComponent<CircleCollider2D>().enabled = false;
 				}
 			}
-			GameObject[] enemyHpGame = GameObject.FindGameObjectsWithTag("EnemyHp");
-			for (int i = 0; i < enemyHpGame.Length; i++)
+			GameObject[] enemyHpGages = GameObject.FindGameObjectsWithTag("EnemyHp");
+			for (int i = 0; i < enemyHpGages.Length; i++)
 			{
-				if (enemyHpGame[i].activeSelf)
+				if (enemyHpGages[i].activeSelf)
 				{
-					enemyHpGame[i].transform.position = new Vector3(0, 0, 0);
-					enemyHpGame[i].GetComponent<EnemyHpGage>().hpBarImage.fillAmount = 1F;
-					enemyHpGame[i].SetActive(false);
+					enemyHpGages[i].transform.position = new Vector3(0, 0, 0);
+					enemyHpGages[i].GetComponent<EnemyHpGage>().hpBarImage.fillAmount = 1F;
+					enemyHpGages[i].SetActive(false);
 				}
 			}
 
-			GameObject[] spinner = GameObject.FindGameObjectsWithTag("Spinner");
-			foreach (GameObject spinnerTest in spinner)
+			GameObject[] spinners = GameObject.FindGameObjectsWithTag("Spinner");
+			foreach (GameObject spinner in spinners)
 			{
-				if (spinnerTest.GetComponent<Spinner>().battleMove)
+				if (spinner.GetComponent<Spinner>().battleMove)
 				{
-					objPool.MixEfcPop(spinnerTest.transform.position, 0);
+					objPool.MixEfcPop(spinner.transform.position, 0);
 				}
-				spinnerTest.GetComponent<BoxCollider2D>().enabled = false;
-				spinnerTest.GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
+				spinner.GetComponent<BoxCollider2D>().enabled = false;
+				spinner.GetComponent<Spinner>().StopCoroutine("SpinnerRotation");
 				// Retagging removes these spinners from every FindGameObjectsWithTag("Spinner")
 				// lookup until BattleCheck restores them. Moving them to y = -100 also keeps them
 				// off screen.
-				spinnerTest.GetComponent<Spinner>().gameObject.tag = "DeadSpinner";
-				spinnerTest.GetComponent<Spinner>().battleMove = false;
-				spinnerTest.GetComponent<Spinner>().transform.position = new Vector3(0, -100, 0);
-				spinnerTest.GetComponent<Spinner>().targetPos = new Vector3(0, -100, 0);
-				spinnerTest.GetComponent<Spinner>().targetPosTemp = new Vector3(0, -100, 0);
+				spinner.tag = "DeadSpinner";
+				spinner.GetComponent<Spinner>().battleMove = false;
+				spinner.transform.position = new Vector3(0, -100, 0);
+				spinner.GetComponent<Spinner>().targetPos = new Vector3(0, -100, 0);
+				spinner.GetComponent<Spinner>().targetPosTemp = new Vector3(0, -100, 0);
 			}
 			stageClear = true;
 
@@ -3302,7 +3294,6 @@ public class Menu : MonoBehaviour
 		if (play.coinDouble == false & adsAppear < 5)
 		{
 			adsDouble.SetActive(true);
-			Vector3 tt = adsDouble.transform.position;
 		}
 	}
 
