@@ -226,8 +226,8 @@ public class UpGrade : MonoBehaviour
         if(assistant_Level_Num[1] != 25) {assistant_Information_Text[1].text = (assistant_Level_Num[1] + 5).ToString() + AdjustDataMng.Instance.UIName(108) + " > " + (assistant_Level_Num[1] + 6).ToString() + AdjustDataMng.Instance.UIName(108);}
         else                             {assistant_Information_Text[1].text = AdjustDataMng.Instance.UIName(30) + " : " + (assistant_Level_Num[1] + 5).ToString() + AdjustDataMng.Instance.UIName(108);}
         // ☆2. 설명문
-        if(assistant_Level_Num[2] != 30) {assistant_Information_Text[2].text = (7f - (float)assistant_Level_Num[2]*0.1f).ToString("N1") + AdjustDataMng.Instance.UIName(1) + " > " + (7f - (float)(assistant_Level_Num[2]+1)*0.1f).ToString("N1") + AdjustDataMng.Instance.UIName(1);}
-        else                             {assistant_Information_Text[2].text = AdjustDataMng.Instance.UIName(30) + " : " + (7f - (float)assistant_Level_Num[2]*0.1f).ToString("N1") + AdjustDataMng.Instance.UIName(1);}
+        if(assistant_Level_Num[2] != 30) {assistant_Information_Text[2].text = (7f - assistant_Level_Num[2]*0.1f).ToString("N1") + AdjustDataMng.Instance.UIName(1) + " > " + (7f - (assistant_Level_Num[2]+1)*0.1f).ToString("N1") + AdjustDataMng.Instance.UIName(1);}
+        else                             {assistant_Information_Text[2].text = AdjustDataMng.Instance.UIName(30) + " : " + (7f - assistant_Level_Num[2]*0.1f).ToString("N1") + AdjustDataMng.Instance.UIName(1);}
         // ☆3. 설명문
         if(assistant_Level_Num[3] != 30) {assistant_Information_Text[3].text = (assistant_Level_Num[3] + 5).ToString() + AdjustDataMng.Instance.UIName(108) + " > " + (assistant_Level_Num[3] + 6).ToString() +  AdjustDataMng.Instance.UIName(108);}
         else                             {assistant_Information_Text[3].text = AdjustDataMng.Instance.UIName(30) + " : " + menu.spinner_MaxChargeNum.ToString() + AdjustDataMng.Instance.UIName(108);}
@@ -309,9 +309,6 @@ public class UpGrade : MonoBehaviour
         // 쿨타임 줄어들게
         while (true)
         {
-            DateTime nowTime = DateTime.Now;
-            TimeSpan coolTime_DiamondAds_NowTime = nowTime - gmaeEndDateTime;
-            double coolTime_DiamondAds_FinalTime = coolTime_DiamondAds_NowTime.TotalSeconds;
             coolTime_DiamondAdsTime -= 1;
             assistant_Information_Text[0].text = AdjustDataMng.Instance.UIName(31) + " " + ((int)(coolTime_DiamondAdsTime / 60)).ToString("00") + " :" + ((coolTime_DiamondAdsTime % 60)).ToString("00");
             if (coolTime_DiamondAdsTime <= 0)
@@ -721,8 +718,8 @@ public class UpGrade : MonoBehaviour
         if(battleUp_Level_Num[2] != 40) {battleUp_Information_Text[2].text = battleUp_Level_Num[2].ToString() + "% > " + (battleUp_Level_Num[2]+1).ToString() + "%";}     
         else                            {battleUp_Information_Text[2].text = AdjustDataMng.Instance.UIName(30) + " : " + battleUp_Level_Num[2].ToString() + "%";}
         // 설명문 (배틀업치확)
-        if(battleUp_Level_Num[3] != 40) {battleUp_Information_Text[3].text = ((float)battleUp_Level_Num[3]*0.5f).ToString() + "% > " +  ((float)(battleUp_Level_Num[3]+1)*0.5f).ToString() + "%";}  
-        else                            {battleUp_Information_Text[3].text = AdjustDataMng.Instance.UIName(30) + " : " +  ((float)battleUp_Level_Num[3]*0.5f).ToString() + "%";}
+        if(battleUp_Level_Num[3] != 40) {battleUp_Information_Text[3].text = (battleUp_Level_Num[3]*0.5f).ToString() + "% > " +  ((battleUp_Level_Num[3]+1)*0.5f).ToString() + "%";}  
+        else                            {battleUp_Information_Text[3].text = AdjustDataMng.Instance.UIName(30) + " : " +  (battleUp_Level_Num[3]*0.5f).ToString() + "%";}
         // 설명문 (배틀업치뎀)
         if(battleUp_Level_Num[4] != 40) {battleUp_Information_Text[4].text = (battleUp_Level_Num[4]*3).ToString() + "% > " + ((battleUp_Level_Num[4]+1)*3).ToString() + "%";}          
         else                            {battleUp_Information_Text[4].text = AdjustDataMng.Instance.UIName(30) + " : " + (battleUp_Level_Num[4]*3).ToString() + "%";}
@@ -742,8 +739,8 @@ public class UpGrade : MonoBehaviour
         if(battleUp_Level_Num[9] != 40) {battleUp_Information_Text[9].text = (battleUp_Level_Num[9]*4).ToString() + "% > " + ((battleUp_Level_Num[9]+1)*4).ToString() + "%";}   
         else                            {battleUp_Information_Text[9].text = AdjustDataMng.Instance.UIName(30) + " : " + menu.coin_PlusNum.ToString() + "%";}
         // 설명문 (자동배틀 속도)
-        if(battleUp_Level_Num[10] != 40) {battleUp_Information_Text[10].text = ((float)battleUp_Level_Num[10]*0.5f).ToString("N1") + "% > " + ((float)(battleUp_Level_Num[10]+1)*0.5f).ToString("N1") + "%";}   
-        else                             {battleUp_Information_Text[10].text = AdjustDataMng.Instance.UIName(30) + " : " + ((float)battleUp_Level_Num[10]*0.5f).ToString("N1") + "%";}
+        if(battleUp_Level_Num[10] != 40) {battleUp_Information_Text[10].text = (battleUp_Level_Num[10]*0.5f).ToString("N1") + "% > " + ((battleUp_Level_Num[10]+1)*0.5f).ToString("N1") + "%";}   
+        else                             {battleUp_Information_Text[10].text = AdjustDataMng.Instance.UIName(30) + " : " + (battleUp_Level_Num[10]*0.5f).ToString("N1") + "%";}
 
         for (int i = 0; i < (battleUp_Lv_Text.Length); i++)
         {
@@ -796,9 +793,6 @@ public class UpGrade : MonoBehaviour
         // 쿨타임 줄어들게
         while (true)
         {
-            DateTime nowTime_CoinDouble = DateTime.Now;
-            TimeSpan coolTime_CoinDouble_NowTime = nowTime_CoinDouble - gmaeEndDateTime_CoinDouble;
-            double coolTime_CoinDouble_FinalTime = coolTime_CoinDouble_NowTime.TotalSeconds;
             coolTime_CoinDoubleAdsTime -= 1;
             battleUp_Information_Text[0].text = AdjustDataMng.Instance.UIName(31) + " " + ((int)(coolTime_CoinDoubleAdsTime / 60)).ToString("00") + " :" + ((coolTime_CoinDoubleAdsTime % 60)).ToString("00");
             menu.ui_Middle_CoinDouble.GetComponentInChildren<Text>().text = ((int)(coolTime_CoinDoubleAdsTime / 60)).ToString("00") + " :" + ((coolTime_CoinDoubleAdsTime % 60)).ToString("00");
