@@ -59,20 +59,20 @@ public class AdjustDataMng : MonoBehaviour
 		SpinnerInfo returnVal = new SpinnerInfo();
 		
 		// An out-of-range ID or a missing column header throws here.
-		string tempData1 = SpinnerAdjustdata[_nID]["Atk"].ToString();
-		string tempData2 = SpinnerAdjustdata[_nID]["AtkCount"].ToString();
-		string tempData3 = SpinnerAdjustdata[_nID]["Strengthen"].ToString();
-		string tempData4 = SpinnerAdjustdata[_nID]["Price"].ToString();
-		string tempData5 = SpinnerAdjustdata[_nID]["Speed"].ToString();
-		string tempData6 = SpinnerAdjustdata[_nID]["Acceleration"].ToString();
+		string atkText = SpinnerAdjustdata[_nID]["Atk"].ToString();
+		string atkCountText = SpinnerAdjustdata[_nID]["AtkCount"].ToString();
+		string strengthenText = SpinnerAdjustdata[_nID]["Strengthen"].ToString();
+		string priceText = SpinnerAdjustdata[_nID]["Price"].ToString();
+		string speedText = SpinnerAdjustdata[_nID]["Speed"].ToString();
+		string accelerationText = SpinnerAdjustdata[_nID]["Acceleration"].ToString();
 
 		returnVal.spinnerName = SpinnerAdjustdata[_nID]["Name"].ToString();
-		int.TryParse(tempData1.ToString(),out returnVal.spinnerAtk);
-		int.TryParse(tempData2.ToString(),out returnVal.spinnerAtkCount);
-		int.TryParse(tempData3.ToString(),out returnVal.spinnerStrengthen);
-		int.TryParse(tempData4.ToString(),out returnVal.spinnerPrice);
-		int.TryParse(tempData5.ToString(),out returnVal.spinnerSpeed);
-		int.TryParse(tempData6.ToString(),out returnVal.spinnerAcceleration);
+		int.TryParse(atkText,out returnVal.spinnerAtk);
+		int.TryParse(atkCountText,out returnVal.spinnerAtkCount);
+		int.TryParse(strengthenText,out returnVal.spinnerStrengthen);
+		int.TryParse(priceText,out returnVal.spinnerPrice);
+		int.TryParse(speedText,out returnVal.spinnerSpeed);
+		int.TryParse(accelerationText,out returnVal.spinnerAcceleration);
 		
 		return returnVal;
 	}
@@ -81,14 +81,14 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		EnemyInfo returnVal = new EnemyInfo();
 		
-		string tempData1 = EnemyAdjustdata[_nID]["HP"].ToString();
-		string tempData2 = EnemyAdjustdata[_nID]["Coin"].ToString();
-		string tempData3 = EnemyAdjustdata[_nID]["Stage"].ToString();
+		string hpText = EnemyAdjustdata[_nID]["HP"].ToString();
+		string coinText = EnemyAdjustdata[_nID]["Coin"].ToString();
+		string stageText = EnemyAdjustdata[_nID]["Stage"].ToString();
 
 		returnVal.enemyName = EnemyAdjustdata[_nID]["Name"].ToString();
-		int.TryParse(tempData1.ToString(),out returnVal.enemyHp);
-		int.TryParse(tempData2.ToString(),out returnVal.enemyCoin);
-		int.TryParse(tempData3.ToString(),out returnVal.enemyStage);
+		int.TryParse(hpText,out returnVal.enemyHp);
+		int.TryParse(coinText,out returnVal.enemyCoin);
+		int.TryParse(stageText,out returnVal.enemyStage);
 		
 		return returnVal;
 	}
@@ -140,7 +140,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = SpinnerAdjustdata[_nID]["Atk"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 
 		return returnVal;
 	}
@@ -149,7 +149,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = SpinnerAdjustdata[_nID]["AtkCount"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);	
+		int.TryParse(tempData,out returnVal);	
 		return returnVal;
 	}
 
@@ -157,7 +157,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = SpinnerAdjustdata[_nID]["Strengthen"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 		
 		return returnVal;
 	}
@@ -166,7 +166,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = SpinnerAdjustdata[_nID]["Price"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 		
 		return returnVal;
 	}
@@ -175,7 +175,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = SpinnerAdjustdata[_nID]["Speed"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 		
 		return returnVal;
 	}
@@ -184,7 +184,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = SpinnerAdjustdata[_nID]["Acceleration"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 		
 		return returnVal;
 	}
@@ -199,7 +199,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = EnemyAdjustdata[_nID]["HP"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 		
 		return returnVal;
 	}
@@ -208,7 +208,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = EnemyAdjustdata[_nID]["Coin"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 		
 		return returnVal;
 	}
@@ -217,7 +217,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = EnemyAdjustdata[_nID]["Stage"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);
+		int.TryParse(tempData,out returnVal);
 		
 		return returnVal;
 	}
@@ -230,7 +230,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemyCount"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);	
+		int.TryParse(tempData,out returnVal);	
 		return returnVal;
 	}
 
@@ -238,7 +238,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot01"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -246,7 +246,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot02"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -254,7 +254,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot03"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -262,7 +262,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot04"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -270,7 +270,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot05"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -278,7 +278,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot06"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -286,7 +286,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot07"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -294,7 +294,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot08"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -302,7 +302,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot09"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -310,7 +310,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot10"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -318,7 +318,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot11"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -326,7 +326,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot12"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -334,7 +334,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot13"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -342,7 +342,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot14"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -350,7 +350,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot15"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -358,7 +358,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot16"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -366,7 +366,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot17"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -374,7 +374,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot18"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -382,7 +382,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot19"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -390,7 +390,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot20"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 
@@ -398,7 +398,7 @@ public class AdjustDataMng : MonoBehaviour
 	{
 		int returnVal = 0;
 		string tempData = StageAdjustdata[_nID]["EnemySlot21"].ToString();
-		int.TryParse(tempData.ToString(),out returnVal);			
+		int.TryParse(tempData,out returnVal);			
 		return returnVal;
 	}
 }
