@@ -96,10 +96,10 @@ public class Battle : MonoBehaviour
 		}
 	}
 
-	IEnumerator EnemyMove(Vector3 movePOsValue)
+	IEnumerator EnemyMove(Vector3 movePosValue)
 	{
 		int moveTime = 0;
-		creatPos = movePOsValue;
+		creatPos = movePosValue;
 		while(true)
 		{
 			transform.position = Vector3.MoveTowards(transform.position,creatPos, Time.deltaTime*2f);

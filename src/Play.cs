@@ -190,10 +190,10 @@ public class Play : MonoBehaviour
             menu.battleCoinText.text = menu.battleCoinNum.ToString();
             menu.battleDestroyText.text = menu.battleDestroyNum.ToString();
             objPool.enemyNum = 0;
-            GameObject[] enemySpinner = GameObject.FindGameObjectsWithTag("DeadSpinner");
-            foreach (GameObject spinner in enemySpinner)
+            GameObject[] deadSpinners = GameObject.FindGameObjectsWithTag("DeadSpinner");
+            foreach (GameObject deadSpinner in deadSpinners)
             {
-                spinner.gameObject.tag = "Spinner";
+                deadSpinner.tag = "Spinner";
             }
         }
         //무한모드
@@ -597,10 +597,10 @@ public class Play : MonoBehaviour
                     bool didSwipe = checkSwipe(touchDownPos, currentPos);
                     swipeDirection = (currentPos - touchDownPos).normalized;
 
-                    float currentPos_X = t.position.x + t.position.y;
-                    float touchDownPos_X = (touchDownPos.x + touchDownPos.y);
+                    float currentPosSum = t.position.x + t.position.y;
+                    float touchDownPosSum = (touchDownPos.x + touchDownPos.y);
                     saveTime = (timer - saveTime) * menu.spinnerAcceleration;
-                    speed = (currentPos_X - touchDownPos_X) / saveTime;
+                    speed = (currentPosSum - touchDownPosSum) / saveTime;
 
 
                     if (didSwipe)
