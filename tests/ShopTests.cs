@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Issue 8: the shops (spinner upgrades, battle upgrades, factory items, relic box), achievement
+// The shops (spinner upgrades, battle upgrades, factory items, relic box), achievement
 // rewards and rewarded videos, pressed through their buttons on a save that holds the money.
 public class ShopTests : GameTest
 {
